@@ -1,0 +1,43 @@
+/*
+ * Start.exe stands in for the practice program's menus: it logs in the user named by --user and
+ * runs one command, which creates the part's real classes and sets them going.
+ *   Start.exe [--user NAME] COMMAND [ARGS...]
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Start
+{
+	public static class Program
+	{
+		public const string DefaultUser = "ADMIN";
+
+		private static readonly Dictionary<string, Func<string, string[], int>> Commands =
+			new Dictionary<string, Func<string, string[], int>>
+			{
+			};
+
+		[STAThread]
+		public static int Main(string[] args)
+		{
+			List<string> rest = args.ToList();
+			string user = DefaultUser;
+			int u = rest.IndexOf("--user");
+			if (u >= 0 && u + 1 < rest.Count)
+			{
+				user = rest[u + 1];
+				rest.RemoveRange(u, 2);
+			}
+			Func<string, string[], int> command;
+			if (rest.Count == 0 || !Commands.TryGetValue(rest[0], out command))
+			{
+				Console.Error.WriteLine("usage: Start.exe [--user NAME] COMMAND [ARGS...]; commands: " + string.Join(", ", Commands.Keys));
+				return 2;
+			}
+			Application.EnableVisualStyles();
+			return command(user, rest.Skip(1).ToArray());
+		}
+	}
+}
