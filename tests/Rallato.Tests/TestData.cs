@@ -29,7 +29,7 @@ namespace Rallato.Tests
 
 		public static string RepoRoot()
 		{
-			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			string dir = Path.GetDirectoryName(typeof(TestData).Assembly.Location);
 			while (!File.Exists(Path.Combine(dir, "Rallato.sln"))) dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
 			return dir;
 		}
