@@ -237,7 +237,7 @@ namespace Rallato.Questionnaire
                                 // answer is lost.
                                 if (System.Enum.IsDefined(typeof(ePatientResponseTypes), txt))
                                 {
-                                    type = (short)((int)System.Enum.Parse(
+                                    type = ((short)System.Enum.Parse(
                                             typeof(ePatientResponseTypes), txt));
                                 }
                                 else

@@ -70,7 +70,7 @@ namespace Rallato.Questionnaire
         /// Type, Selected and ItemID stay null and Changed stays false, so WriteXml emits a bare
         /// element holding only the text.
         /// </summary>
-        public ResponseData(string name, string value, Int16 responseID)
+        public ResponseData(string name, string value, Int16 responseID = 0)
             : this(name, value, null, responseID)
         {
         }
@@ -87,7 +87,7 @@ namespace Rallato.Questionnaire
         /// Value is forced to null so that WriteXml emits the bytes as base64; ReadXml does not
         /// restore Binary and reads the text into Value instead.
         /// </summary>
-        public ResponseData(string name, byte[] binary, Int16 responseID)
+        public ResponseData(string name, byte[] binary, Int16 responseID = 0)
         {
             this.Name = name;
             this.Value = null;

@@ -1,0 +1,75 @@
+/*
+ * One patient of the family file. A family is every patient sharing GuarantorId (the guarantor's
+ * own PatientId); the home address is an AddressRecord, the employer an EmployerRecord. Each of the
+ * four insurance slots (primary/secondary dental, primary/secondary medical) holds the insured
+ * subscriber's PatientId (0 = no coverage), the carrier, the policy ID number and the patient's
+ * relationship code to the subscriber. MedicalAlertMask: bit n set = alert DefId n+1.
+ */
+using System;
+using Rallato.Persist;
+
+namespace Rallato.PORep.FamilyFile
+{
+	public class PatientRecord : Entity
+	{
+		public PatientRecord()
+		{
+		}
+
+		/// <summary>Loads the patient with that id; an empty record when there is none.</summary>
+		public PatientRecord(int patientId)
+		{
+			LoadByKey(patientId);
+		}
+
+		protected override string KeyName { get { return "PatientId"; } }
+
+		public int PatientId { get; set; }
+		public int GuarantorId { get; set; }
+		public int AddressId { get; set; }
+		public string FirstName { get; set; }
+		public string MiddleName { get; set; }
+		public string LastName { get; set; }
+		public string PreferredName { get; set; }
+		public long MedicalAlertMask { get; set; }
+		public string Email { get; set; }
+		public string OtherPhone { get; set; }
+		public string WorkPhone { get; set; }
+		public string Pager { get; set; }
+		public string Fax { get; set; }
+		public DateTime BirthDate { get; set; }
+		public int PrimInsuredId { get; set; }
+		public int SecInsuredId { get; set; }
+		public int PrimMedInsuredId { get; set; }
+		public int SecMedInsuredId { get; set; }
+		public EPatientStatus Status { get; set; }
+		public string ChartNum { get; set; }
+		public string Title { get; set; }
+		public short Gender { get; set; }
+		public short FamPos { get; set; }
+		public DateTime LastVisit { get; set; }
+		public string WorkExt { get; set; }
+		public string BestTime { get; set; }
+		public string SSN { get; set; }
+		public string DriversLicense { get; set; }
+		public int EmployerId { get; set; }
+		public int PrimCarrierId { get; set; }
+		public int SecCarrierId { get; set; }
+		public int PrimMedCarrierId { get; set; }
+		public int SecMedCarrierId { get; set; }
+		public string PrimInsIDNum { get; set; }
+		public string SecInsIDNum { get; set; }
+		public string PrimMedInsIDNum { get; set; }
+		public string SecMedInsIDNum { get; set; }
+		public short PriInsRelationship { get; set; }
+		public short SecInsRelationship { get; set; }
+		public short PriMedInsRelationship { get; set; }
+		public short SecMedInsRelationship { get; set; }
+
+		/// <summary>Every patient of the family of <paramref name="guarantorId"/>, guarantor included, in PatientId order.</summary>
+		public static EntityCollection LoadFamily(int guarantorId)
+		{
+			return Select<PatientRecord>(r => r.GuarantorId == guarantorId, (a, b) => a.PatientId.CompareTo(b.PatientId));
+		}
+	}
+}

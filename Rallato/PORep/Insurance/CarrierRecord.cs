@@ -1,0 +1,31 @@
+/*
+ * One insurance carrier/plan: the company, its address and the group number.
+ */
+using Rallato.Persist;
+
+namespace Rallato.PORep.Insurance
+{
+	public class CarrierRecord : Entity
+	{
+		public CarrierRecord()
+		{
+		}
+
+		/// <summary>Loads the carrier with that id; an empty record when there is none.</summary>
+		public CarrierRecord(int carrierId)
+		{
+			LoadByKey(carrierId);
+		}
+
+		protected override string KeyName { get { return "CarrierId"; } }
+
+		public int CarrierId { get; set; }
+		public string CompanyName { get; set; }
+		public string GroupNum { get; set; }
+		public string CompanyStreet { get; set; }
+		public string CompanyStreet2 { get; set; }
+		public string CompanyCity { get; set; }
+		public string CompanyState { get; set; }
+		public string CompanyZip { get; set; }
+	}
+}
