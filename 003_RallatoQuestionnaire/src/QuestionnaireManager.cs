@@ -457,6 +457,9 @@ namespace Rallato.Questionnaire
                 newQ.QuestionRecord.QuestionText = q.QuestionText;
                 newQ.QuestionRecord.isRequired = q.isRequired;
                 newQ.QuestionRecord.isUsedToUpdatePatientInfo = q.isUsedToUpdatePatientInfo;
+                newQ.QuestionRecord.DefaultResponseNumber = q.DefaultResponseNumber;
+                newQ.QuestionRecord.DefaultResponseBool = q.DefaultResponseBool;
+                newQ.QuestionRecord.DefaultResponseDate = q.DefaultResponseDate;
                 // Both IDs are reset to zero so the copy carries none of the source question's
                 // identity.
                 newQ.QuestionRecord.QuestionID = 0;
