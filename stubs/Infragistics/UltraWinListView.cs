@@ -302,7 +302,7 @@ namespace Infragistics.Win.UltraWinListView
 			m_Owner = owner;
 		}
 
-		/// <summary>False forbids in-place editing.</summary>
+		/// <summary>Only True allows in-place editing (BeginEdit, double-click).</summary>
 		public DefaultableBoolean AllowEdit { get; set; }
 		public bool HideSelection { get; set; }
 
@@ -586,7 +586,7 @@ namespace Infragistics.Win.UltraWinListView
 
 		internal bool BeginEdit(UltraListViewItem item)
 		{
-			if (ItemSettings.AllowEdit == DefaultableBoolean.False) return false;
+			if (ItemSettings.AllowEdit != DefaultableBoolean.True) return false;
 			if (EditItem != null) EndEdit(true);
 			if (EditItem != null || item.Owner != this) return false;
 			ActiveItem = item;
