@@ -36,6 +36,9 @@ namespace Start
 				Console.Error.WriteLine("usage: Start.exe [--user NAME] COMMAND [ARGS...]; commands: " + string.Join(", ", Commands.Keys));
 				return 2;
 			}
+			// An unknown user is not logged in and holds no rights; the parts' own checks then refuse.
+			if (!Rallato.Shared.Legacy.Password.Login(user))
+				Console.Error.WriteLine("unknown user: " + user);
 			Application.EnableVisualStyles();
 			return command(user, rest.Skip(1).ToArray());
 		}
