@@ -1012,9 +1012,9 @@ namespace RptDailyHuddle
             // huddle day are ignored. The strict comparison keeps the first response seen when two
             // share a date.
             DateTime mostRecentResponse = DateTime.MinValue;
-            EntityCollection pqResponseSets = PQ_ResponseSet.LoadByPatient( m_patientRecord.PatientId );
+            EntityCollection pqResponseSets = Rallato.PORep.Questionaire.QResponseSetRecord.LoadByPatient( m_patientRecord.PatientId );
             int finishedFormId = 0;
-            foreach( PQ_ResponseSet resp in pqResponseSets)
+            foreach( Rallato.PORep.Questionaire.QResponseSetRecord resp in pqResponseSets)
             {
                 if( mostRecentResponse < resp.ResponseDate
                     && resp.ResponseDate <= databaseData.m_huddleDate )
@@ -1039,10 +1039,10 @@ namespace RptDailyHuddle
                 if( mostRecentResponse < compareDate 
                     && finishedFormId != 0) // Task 2684: they are picking the type of form to look for too
                 {
-                    EntityCollection pqForms = PQ_Form.LoadByFormUniqueID( finishedFormId );
+                    EntityCollection pqForms = Rallato.PORep.Questionaire.QFormRecord.LoadByFormUniqueID( finishedFormId );
                     if( pqForms.Count > 0 )
                     {
-                        PQ_Form pqForm = (PQ_Form)pqForms[0];
+                        Rallato.PORep.Questionaire.QFormRecord pqForm = (Rallato.PORep.Questionaire.QFormRecord)pqForms[0];
                         m_TaQuestionnaireFormName = pqForm.FormName;
                         m_TaQuestionnaireResponseDate = mostRecentResponse;
                         m_TaHasQuestionnaireResponseOld = true; 

@@ -1,0 +1,6 @@
+/*
+ * The assembly's resources and settings namespace (imported by the report formatters).
+ */
+namespace RptDailyHuddle.Properties
+{
+}
