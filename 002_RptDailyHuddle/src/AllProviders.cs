@@ -57,7 +57,7 @@ namespace RptDailyHuddle
         /// </summary>
         public CollectionsData m_collectionsData { get; private set; }
 
-        //private array containing dentist Prov_ID-s
+        //private array containing dentist and hygienist Prov_ID-s
         private Rallato.Persist.EntityCollection m_providers;
 
         //array containing dentists ids
@@ -122,6 +122,7 @@ namespace RptDailyHuddle
             //load all providers, but exclusive data -
             //can filter it out to certain dentists (HuddleOptions)
             m_providers = ProviderRecord.LoadByType((short)EProviderType.Dentist);
+            m_providers.Append(ProviderRecord.LoadByType((short)EProviderType.Hygienist));
 
             //load the report provider breakdown
             string providerDentistNames = Rallato.Shared.Nondb.RegFuncs.GetInfString("REPORT", "AssignDentist", "");

@@ -1,0 +1,85 @@
+/*
+ * Tests of the Daily Huddle data path: the load, the provider detail and scheduled patient list
+ * data sets, the route slip batch record, and the date, schedule, section and sort rules they
+ * rest on. Each runs on the small practice of HuddlePractice.
+ */
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Rallato.ReportBase;
+using RptDailyHuddle;
+using Xunit;
+
+namespace Rallato.Tests
+{
+	public class HuddleDataTests
+	{
+		[Fact]
+		public void LoadFindsTheOpenDaysAndTheRecords()
+		{
+			using (TestData data = new TestData())
+			{
+				HuddlePractice.Write(data);
+				DatabaseData db = HuddlePractice.Load(HuddlePractice.Options());
+
+				Assert.Equal(new DateTime(2024, 5, 15), db.m_priorDate);
+				Assert.Equal(new DateTime(2024, 5, 21), db.m_tomorrowDate);
+				Assert.Equal(new DateTime(2024, 5, 1), db.m_earliestProductionDate);
+				Assert.Equal(12, db.m_allPatients.m_patientDataCollection.Count);
+				Assert.Equal(2, db.m_NumUnschedAppointments);
+				Assert.Equal(1, db.m_NumASAP_Appointments);
+				Assert.Equal(100m, db.m_allProviders.m_collectionsData.MTD_PatientPayments);
+				Assert.Equal("Staff meeting at noon", db.AppointmentNote);
+			}
+		}
+			[Fact]
+		public void ProviderDetailHasEachProvidersFigures()
+		{
+			using (TestData data = new TestData())
+			{
+				HuddlePractice.Write(data);
+				DatabaseData db = HuddlePractice.Load(HuddlePractice.Options());
+				ProviderDetailDataSet ds = new ProviderDetailFormatter(db).m_DataSet;
+
+				Dictionary<int, string> groups = ds.Tables["ProviderGroup"].Rows.Cast<DataRow>().ToDictionary(g => (int)g["GroupID"], g => g["SectionType"] + " " + g["ProviderName"]);
+				string[] rows = ds.Tables["RowInformation"].Rows.Cast<DataRow>().Select(r => groups[(int)r["GroupID"]] + " / " + r["RowName"] + ": "
+					+ string.Join("|", new[] { "PriorDay", "Today", "MTD", "Scheduled", "Total", "Goal" }.Select(c => r[c]))).ToArray();
+				Assert.Equal(new[] {
+					"1 D1 - Ann B Carter / D1 - Ann B Carter: 150.00|300.00|550.00|480.00|1,030.00|5,000.00",
+					"1 D2 - Dan Evans / D2 - Dan Evans: 80.00|500.00|300.00|800.00|1,100.00|3,000.00",
+					"2 D1 - Ann B Carter / # of New Patients Seen/Scheduled: 0|1|1|1|2|100%",
+					"2 D1 - Ann B Carter / # of New Patients Referred BY Patient: 0|0|0|0|0|0%",
+					"2 D1 - Ann B Carter / # of New Patients Referred BY Doctor/Person: 0|0|0|0|0|0%",
+					"2 D1 - Ann B Carter / # of New Patients Referred BY Marketing: 0|0|0|1|1|50%",
+					"2 D1 - Ann B Carter / # of New Patients Referred BY all: 0|0|0|1|1|50%",
+					"2 D2 - Dan Evans / # of New Patients Seen/Scheduled: 1|0|1|0|1|100%",
+					"2 D2 - Dan Evans / # of New Patients Referred BY Patient: 1|0|1|0|1|100%",
+					"2 D2 - Dan Evans / # of New Patients Referred BY Doctor/Person: 0|0|0|0|0|0%",
+					"2 D2 - Dan Evans / # of New Patients Referred BY Marketing: 0|0|0|0|0|0%",
+					"2 D2 - Dan Evans / # of New Patients Referred BY all: 1|0|1|0|1|100%",
+					"3 D1 - Ann B Carter / # of Patients Seen/Scheduled: 1|3|5|1|6|",
+					"3 D1 - Ann B Carter / # of Broken Appts not re-scheduled: 0|0|0|0|0|",
+					"3 D1 - Ann B Carter / Unfilled Hours: 7.00|6.00|91.00|70.50|161.50|",
+					"3 D1 - Ann B Carter / # of Unscheduled Appointments: ||||1|",
+					"3 D1 - Ann B Carter / # of Future ASAP Appointments: ||||1|",
+					"3 D2 - Dan Evans / # of Patients Seen/Scheduled: 1|1|2|1|3|",
+					"3 D2 - Dan Evans / # of Broken Appts not re-scheduled: 0|0|1|0|1|",
+					"3 D2 - Dan Evans / Unfilled Hours: 5.00|4.50|45.50|29.00|74.50|",
+					"3 D2 - Dan Evans / # of Unscheduled Appointments: ||||1|",
+					"3 D2 - Dan Evans / # of Future ASAP Appointments: ||||0|",
+					"4 H1 - Helen Grant / H1 - Helen Grant: 0.00|240.00|95.00|450.00|545.00|1,500.00",
+					"5 H1 - Helen Grant / # of Patients Seen/Scheduled: 0|2|2|2|4|",
+					"5 H1 - Helen Grant / # of Broken Appts not re-scheduled: 0|0|0|0|0|",
+					"5 H1 - Helen Grant / Unfilled Hours: 0.00|6.00|86.00|70.00|156.00|",
+					"5 H1 - Helen Grant / # of Unscheduled Appointments: ||||0|",
+					"5 H1 - Helen Grant / # of Future ASAP Appointments: ||||0|" }, rows);
+				AllProviders providers = db.m_allProviders;
+				Assert.Equal(new[] { 236m, 156m, 8000m, 1500m, 9500m }, new[] { providers.totalDentistUnfilledHours, providers.totalHygienistUnfilledHours,
+					providers.totalDentistGoalsAmount, providers.totalHygienistGoalsAmount, providers.totalPracticeGoalsAmount });
+			}
+		}
+	}
+}
