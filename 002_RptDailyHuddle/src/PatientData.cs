@@ -1425,13 +1425,14 @@ namespace RptDailyHuddle
 				// Only add once
 				if ( m_familyList.Count < 1 )
 				{
-					// The family list holds only huddle patients with a record and the same
-					// guarantor, this patient included, and is built on the first call only.
+					// The family list holds only the patients with a record, the same guarantor and
+					// an appointment on the reported day(s), and is built on the first call only.
 					foreach ( PatientData patient in m_databaseData.m_allPatients.m_patientDataCollection )
 					{
 						// Familes are sober united for huddle
 						if ( patient.m_patientRecord != null
-							&& patient.m_patientRecord.GuarantorId == m_patientRecord.GuarantorId )
+							&& patient.m_patientRecord.GuarantorId == m_patientRecord.GuarantorId
+							&& ( ( patient.m_hasApptForToday && m_databaseData.m_filterOptions.UseAppointmentsFor != 1 ) || ( patient.m_hasApptForTomorrow && m_databaseData.m_filterOptions.UseAppointmentsFor != 0 ) ) )
 						{
 							m_familyList.Add( patient );
 						}

@@ -81,5 +81,37 @@ namespace Rallato.Tests
 					providers.totalDentistGoalsAmount, providers.totalHygienistGoalsAmount, providers.totalPracticeGoalsAmount });
 			}
 		}
+			[Fact]
+		public void ScheduledPatientListHasEachCheckedSectionsPatients()
+		{
+			using (TestData data = new TestData())
+			{
+				HuddlePractice.Write(data);
+				HuddleOptions options = HuddlePractice.Options();
+				options.SectionsAndOrderSavedOrder.Reverse();
+				for (int i = 0; i < options.SectionsAndOrderCheckState.Count; i++)
+					options.SectionsAndOrderCheckState[i] = options.SectionsAndOrderSavedOrder[i] != EHuddleSectionAndOrder.PatientsWhoHaveNoEmailAddress
+						&& options.SectionsAndOrderSavedOrder[i] != EHuddleSectionAndOrder.PatientsWhoDoNotHave_PhoneNum;
+				DatabaseData db = HuddlePractice.Load(options);
+				ScheduledPatListFormatter formatter = new ScheduledPatListFormatter(db);
+				DataSet ds = formatter.m_scheduledPatListDataSet;
+
+				// a family's one entry in a family section is "+ name": written "+Family"
+				string[] expected = { "Robert Adams", "George Baker", "Linda Adams", "Emma Baker, Robert Adams", "Linda Adams", "Robert Adams", "Nina Baker",
+					"Linda Adams", "Timmy Adams", "Alice Newman, Emma Baker", "George Baker", "Sara Adams", "Henry Baker", "Sara Adams", "+Adams, +Baker",
+					"George Baker", "Nina Baker", null, null, "Linda Adams, Timmy Adams", "Alice Newman, Timmy Adams", "+Baker", "+Adams", "Robert Adams", "+Adams" };
+				DataRow[] boxes = ds.Tables["BoxSectionData"].Rows.Cast<DataRow>().ToArray();
+				Assert.Equal(Enumerable.Range(0, 25).Reverse().Where(n => expected[n] != null).Select(n => string.Format(formatter.m_reportSectionsAndOrderText[n],
+					n == 4 ? "2" : n == 8 ? "7 days" : n == 21 ? "100" : "1 year")), boxes.Select(b => (string)b["Discription"]));
+				Assert.Equal(Enumerable.Range(1, 23), boxes.Select(b => (int)b["GroupId"]));
+				Assert.Equal(Enumerable.Range(0, 25).Reverse().Where(n => expected[n] != null).Select(n => expected[n]), boxes.Select(b => string.Join(", ",
+					ds.Tables["RowData"].Select("GroupId = " + b["GroupId"]).Select(r => (string)r["rPatient"]).Select(n => n.StartsWith("+ ") ? "+" + n.Split(' ').Last() : n).OrderBy(n => n))));
+
+				DataRow balance = ds.Tables["RowData"].Select("GroupId = 4")[0];
+				Assert.Equal("250.00 400.00 04/20/2024", balance["rColumn1"] + " " + balance["rColumn2"] + " " + balance["rColumn3"]);
+				DataRow note = ds.Tables["RowData"].Select("GroupId = 23")[0];
+				Assert.Equal("05/17/24 8:00 AM D1/OP1 Note: Bring x-rays", note["rApptDate"] + " " + note["rApptTime"] + " " + note["rProvider"] + " " + note["Note"]);
+			}
+		}
 	}
 }
