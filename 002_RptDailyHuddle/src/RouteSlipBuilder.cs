@@ -55,9 +55,9 @@ namespace RptDailyHuddle
             // The Tomorrow option moves the start to tomorrow, and any filter value above Today
             // moves the end to tomorrow. The two checks are independent, so the Today option keeps
             // a one-day range on the huddle date.
-            if (m_dataBaseData.m_filterOptions.TodaysAppointments == (short)Rallato.PORep.Misc.TodaysAppointmentsEnum.Tomorrow)
+            if (m_dataBaseData.m_filterOptions.UseAppointmentsFor == (short)Rallato.PORep.Misc.TodaysAppointmentsEnum.Tomorrow)
                 startDate = m_dataBaseData.m_tomorrowDate;
-            if (m_dataBaseData.m_filterOptions.TodaysAppointments > (short)Rallato.PORep.Misc.TodaysAppointmentsEnum.Today)
+            if (m_dataBaseData.m_filterOptions.UseAppointmentsFor > (short)Rallato.PORep.Misc.TodaysAppointmentsEnum.Today)
                 endDate = m_dataBaseData.m_tomorrowDate;
             RouteSlipRec.DateStart = RALLATODateConverter.ToRallatoDate(startDate);
             RouteSlipRec.DateEnd = RALLATODateConverter.ToRallatoDate(endDate);

@@ -113,5 +113,18 @@ namespace Rallato.Tests
 				Assert.Equal("05/17/24 8:00 AM D1/OP1 Note: Bring x-rays", note["rApptDate"] + " " + note["rApptTime"] + " " + note["rProvider"] + " " + note["Note"]);
 			}
 		}
+			[Fact]
+		public void RouteSlipBatchCoversTheChosenDays()
+		{
+			using (TestData data = new TestData())
+			{
+				HuddlePractice.Write(data);
+				new RouteSlipBuilder(HuddlePractice.Load(HuddlePractice.Options())).SendRouteSlipToBatch();
+
+				XElement slip = XDocument.Load(Path.Combine(data.Folder, "ReportRouteSlipRecord.xml")).Root.Element("Row");
+				Assert.Equal("PULLRSLP.RTC 20240517 20240517 20240521 1", string.Join(" ", new[] { "ReportName", "ReportDate", "DateStart", "DateEnd", "TestPattern" }
+					.Select(a => (string)slip.Attribute(a))));
+			}
+		}
 	}
 }
