@@ -32,7 +32,7 @@ namespace CrystalDecisions.Windows.Forms
 				foreach (DataTable table in report.DataSource.Tables)
 				{
 					TabPage page = new TabPage(table.TableName + " (" + table.Rows.Count + ")");
-					page.Controls.Add(new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, DataSource = table });
+					page.Controls.Add(new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, DataSource = table });
 					m_tables.TabPages.Add(page);
 				}
 			}

@@ -126,5 +126,76 @@ namespace Rallato.Tests
 					.Select(a => (string)slip.Attribute(a))));
 			}
 		}
+			[Theory]
+		[InlineData("2024-05-21", "2024-05-17", "2024-05-22")]
+		[InlineData("2024-05-13", "2024-05-10", "2024-05-14")]
+		[InlineData("2024-05-15", "2024-05-14", "2024-05-17")]
+		public void PriorAndNextOpenDaysSkipClosedDaysAndHolidays(string huddle, string prior, string next)
+		{
+			using (TestData data = new TestData())
+			{
+				HuddlePractice.Write(data);
+				DatabaseData db = new DatabaseData();
+				HuddleOptions options = HuddlePractice.Options();
+				options.HuddleDate = DateTime.Parse(huddle);
+				Assert.False(db.InitStructuresAndDates(options));
+				Assert.Equal(prior + " " + next, db.m_priorDate.ToString("yyyy-MM-dd") + " " + db.m_tomorrowDate.ToString("yyyy-MM-dd"));
+			}
+		}
+
+		[Fact]
+		public void DoubleBookedTimeCountsEachAppointmentWhenIncluded()
+		{
+			using (TestData data = new TestData())
+			{
+				HuddlePractice.Write(data);
+				HuddleOptions options = HuddlePractice.Options();
+				options.IncludeDoubleScheduledTime = true;
+				ProviderData d1 = HuddlePractice.Load(options).m_allProviders.m_providerCollection["D1"];
+				Assert.Equal(5.5m, d1.todayProviderUnfilledHours);
+			}
+		}
+
+		[Theory]
+		[InlineData(0, 0, "Alice Newman", "Timmy Adams, Linda Adams")]
+		[InlineData(1, 1, "Emma Baker", "")]
+		[InlineData(2, 1, "Alice Newman, Emma Baker", "Linda Adams, Timmy Adams")]
+		[InlineData(2, 2, "Emma Baker, Alice Newman", "Linda Adams, Timmy Adams")]
+		public void SectionsListTheChosenDaysInTheChosenOrder(int useAppointmentsFor, int sortOption, string newPatients, string notEligible)
+		{
+			using (TestData data = new TestData())
+			{
+				HuddlePractice.Write(data);
+				HuddleOptions options = HuddlePractice.Options();
+				options.UseAppointmentsFor = useAppointmentsFor;
+				options.SortOptions = sortOption;
+				options.SectionsAndOrderCheckState = options.SectionsAndOrderCheckState.Select(c => true).ToList();
+				DataSet ds = new ScheduledPatListFormatter(HuddlePractice.Load(options)).m_scheduledPatListDataSet;
+				Func<EHuddleSectionAndOrder, string> names = s => string.Join(", ", ds.Tables["RowData"].Select("GroupId = " + ((int)s + 1)).Select(r => r["rPatient"]));
+				Assert.Equal(newPatients + " / " + notEligible, names(EHuddleSectionAndOrder.NewPatients) + " / "
+					+ names(EHuddleSectionAndOrder.PatientsWithInsuranceAndEligibilityStatusThatIsNotEligible));
+			}
+		}
+			[Fact]
+		public void CancelOnTheStatusWindowStopsTheLoad()
+		{
+			using (TestData data = new TestData())
+			using (ReportStatusForm status = new ReportStatusForm())
+			using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 })
+			{
+				HuddlePractice.Write(data);
+				DatabaseData db = new DatabaseData();
+				Assert.False(db.InitStructuresAndDates(HuddlePractice.Options()));
+				status.Show();
+				status.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Cancel").PerformClick();
+				// closes the load's "Operation canceled" message box
+				closer.Tick += delegate { foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f != status).ToList()) f.Close(); };
+				closer.Start();
+
+				Assert.True(db.LoadDatabaseData(status));
+				Assert.Null(db.m_completedProcedures);
+				Assert.Empty(db.m_allPatients.m_patientDataCollection);
+			}
+		}
 	}
 }
