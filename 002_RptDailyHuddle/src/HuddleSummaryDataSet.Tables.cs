@@ -1,9 +1,9 @@
 /*
  * The parts of HuddleSummaryDataSet that the designer files leave out: the data set's own
- * construction with its six tables, the other half of the Scheduling row and of the Main table,
- * and the Production, Collections, CaseAcceptance and NewPatients tables. Their columns come with
- * the summary layout, which is not part of this assembly, so those four tables start without
- * columns.
+ * construction with its six tables, the Scheduling row's constructor, the other half of the Main
+ * table, and the Production, Collections, CaseAcceptance and NewPatients tables. Their columns
+ * come with the summary layout, which is not part of this assembly, so those four tables start
+ * without columns.
  */
 using System;
 using System.Data;
@@ -71,75 +71,6 @@ namespace RptDailyHuddle {
             internal SchedulingRow(DataRowBuilder rb) : base(rb) {
                 this.tableScheduling = ((SchedulingDataTable)(this.Table));
             }
-
-            private string Get(DataColumn column) {
-                try {
-                    return ((string)(this[column]));
-                }
-                catch (InvalidCastException e) {
-                    throw new StrongTypingException("The value for column '" + column.ColumnName + "' in table 'Scheduling' is DBNull.", e);
-                }
-            }
-
-            public string PatSeenPriorDay {
-                get { return Get(this.tableScheduling.PatSeenPriorDayColumn); }
-                set { this[this.tableScheduling.PatSeenPriorDayColumn] = value; }
-            }
-
-            public string PatSeenToday {
-                get { return Get(this.tableScheduling.PatSeenTodayColumn); }
-                set { this[this.tableScheduling.PatSeenTodayColumn] = value; }
-            }
-
-            public string PatSeenMTD {
-                get { return Get(this.tableScheduling.PatSeenMTDColumn); }
-                set { this[this.tableScheduling.PatSeenMTDColumn] = value; }
-            }
-
-            public string PatSeenScheduled {
-                get { return Get(this.tableScheduling.PatSeenScheduledColumn); }
-                set { this[this.tableScheduling.PatSeenScheduledColumn] = value; }
-            }
-
-            public string PatSeenTotal {
-                get { return Get(this.tableScheduling.PatSeenTotalColumn); }
-                set { this[this.tableScheduling.PatSeenTotalColumn] = value; }
-            }
-
-            public string ApptsPriorDay {
-                get { return Get(this.tableScheduling.ApptsPriorDayColumn); }
-                set { this[this.tableScheduling.ApptsPriorDayColumn] = value; }
-            }
-
-            public string ApptsToday {
-                get { return Get(this.tableScheduling.ApptsTodayColumn); }
-                set { this[this.tableScheduling.ApptsTodayColumn] = value; }
-            }
-
-            public string ApptsMTD {
-                get { return Get(this.tableScheduling.ApptsMTDColumn); }
-                set { this[this.tableScheduling.ApptsMTDColumn] = value; }
-            }
-
-            public string ApptsScheduled {
-                get { return Get(this.tableScheduling.ApptsScheduledColumn); }
-                set { this[this.tableScheduling.ApptsScheduledColumn] = value; }
-            }
-
-            public string ApptsTotal {
-                get { return Get(this.tableScheduling.ApptsTotalColumn); }
-                set { this[this.tableScheduling.ApptsTotalColumn] = value; }
-            }
-
-            public string DentHoursPriorDay {
-                get { return Get(this.tableScheduling.DentHoursPriorDayColumn); }
-                set { this[this.tableScheduling.DentHoursPriorDayColumn] = value; }
-            }
-
-            public string DentHoursToday {
-                get { return Get(this.tableScheduling.DentHoursTodayColumn); }
-                set { this[this.tableScheduling.DentHoursTodayColumn] = value; }
-            }
         }
 
         public partial class MainDataTable {
@@ -161,14 +92,6 @@ namespace RptDailyHuddle {
                 base.Columns.Add(this.columnReportDate);
                 this.columnIncludeApptNote = new DataColumn("IncludeApptNote", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnIncludeApptNote);
-            }
-
-            public MainRow NewMainRow() {
-                return ((MainRow)(this.NewRow()));
-            }
-
-            public void RemoveMainRow(MainRow row) {
-                this.Rows.Remove(row);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {

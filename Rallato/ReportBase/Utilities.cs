@@ -10,7 +10,7 @@ namespace Rallato.ReportBase
 	public static class Utilities
 	{
 		/// <summary>PatientRecord.PrivacyFlags bit: the patient's phone numbers are not to be printed.</summary>
-		public const byte PrivatePhoneFlag = 0x01;
+		private const byte PrivatePhoneFlag = 0x01;
 
 		/// <summary>An amount with two decimals and thousands separators, no currency sign: 1234.5 gives "1,234.50".</summary>
 		public static string GetMoneyString(decimal amount)
