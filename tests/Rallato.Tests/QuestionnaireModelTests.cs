@@ -114,7 +114,8 @@ namespace Rallato.Tests
 				Assert.Equal(new DateTime(2020, 1, 2), DateTime.Parse(((GeneralQuestionWithResponse)parsed[2]).Response.Value));
 				Assert.Equal(3, parsed[3].MakeNewQuestion().NumberResponse);
 				Assert.Equal(new[] { "Red", "Blue" }, parsed[4].Responses.Select(r => r.Value));
-				Assert.Equal(parsed[5].Responses.Select(r => r.Name + "=" + r.Value), qm.CurrentQData[5].Responses.Select(r => r.Name + "=" + r.Value));
+				// empty family-file fields are written as empty entries and skipped when read back
+				Assert.Equal(parsed[5].Responses.Select(r => r.Name + "=" + r.Value), qm.CurrentQData[5].Responses.Where(r => r.Value != "").Select(r => r.Name + "=" + r.Value));
 				Assert.Equal(new[] { "Asthma:True", "Latex:False" }, parsed[6].Responses.Select(r => r.Value + ":" + (r.Selected == true)));
 
 				qm.CurrentQ.PracticeInfoFlag = false;

@@ -10,7 +10,7 @@ namespace Rallato.PORep.Misc
 		protected override string KeyName { get { return "DefId"; } }
 
 		public int DefId { get; set; }
-		public string Description { get; set; }
+		public string Description { get; set; } = "";
 
 		/// <summary>All definitions, in DefId order.</summary>
 		public static EntityCollection LoadAll()
