@@ -5,6 +5,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -17,6 +18,9 @@ namespace Start
 		private static readonly Dictionary<string, Func<string, string[], int>> Commands =
 			new Dictionary<string, Func<string, string[], int>>
 			{
+				{ "questionnaire-setup", QuestionnaireSetup },
+				{ "import-questionnaire", ImportQuestionnaire },
+				{ "update-medical-alert-questions", UpdateMedicalAlertQuestions },
 			};
 
 		[STAThread]
@@ -41,6 +45,33 @@ namespace Start
 				Console.Error.WriteLine("unknown user: " + user);
 			Application.EnableVisualStyles();
 			return command(user, rest.Skip(1).ToArray());
+		}
+
+		/// <summary>The Questionnaire Setup window (shown only to a user with the forms-manager rights).</summary>
+		private static int QuestionnaireSetup(string user, string[] args)
+		{
+			Rallato.Questionnaire.QSetupForm.Launch(user);
+			return 0;
+		}
+
+		/// <summary>import-questionnaire FILE [CATEGORY]: a form from its questionnaire XML; exit code 0 when imported.</summary>
+		private static int ImportQuestionnaire(string user, string[] args)
+		{
+			if (args.Length < 1)
+			{
+				Console.Error.WriteLine("usage: Start.exe [--user NAME] import-questionnaire FILE [CATEGORY]");
+				return 2;
+			}
+			bool imported = Rallato.Questionnaire.QSetupForm.CreateNewQuestionnaireFromXML(File.ReadAllText(args[0]), args.Length > 1 ? args[1] : null);
+			Console.WriteLine(imported ? "imported: " + args[0] : "not imported: " + args[0]);
+			return imported ? 0 : 1;
+		}
+
+		/// <summary>Puts the current medical-alert list into every active form's medical-alerts question.</summary>
+		private static int UpdateMedicalAlertQuestions(string user, string[] args)
+		{
+			Rallato.Questionnaire.QuestionnaireManager.UpdateQuestionnairesWithMedicalAlertQuestions();
+			return 0;
 		}
 	}
 }

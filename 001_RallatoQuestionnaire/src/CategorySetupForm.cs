@@ -35,7 +35,8 @@ namespace Rallato.Questionnaire
 			NoChange = 0,
 			CategoryRenamed = 0x00000001,
 			CategoryAdded = 0x00000002,
-			CategoryDeleted = 0x00000003
+			CategoryDeleted = 0x00000003,
+			DataChanged = CategoryRenamed | CategoryAdded | CategoryDeleted
 		}
 
 		/// <summary>

@@ -552,7 +552,7 @@ namespace Rallato.Questionnaire
 							{
 								QuestionnaireManager qm = new QuestionnaireManager();
 								qm.SetQuestionnaireByObject(qr);
-								qm = QuestionnaireManager.SetQuestionnaireToInactive(qm);
+								QuestionnaireManager.SetQuestionnaireToInactive(qm);
 							}
 						}
 					}
