@@ -32,23 +32,6 @@ namespace Rallato.Questionnaire
 			public const short SignatureAndDate = 16;
 		}
 
-		/// <summary>Display name of each type code (index = code).</summary>
-		private static readonly string[] s_ResponseTypeDisplay = new string[]
-		{
-			"", "Blank Line", "Separator", "Body Text", "Header Text", "Sub Header Text", "Condensed Text",
-			"Note Response", "Short Text Response", "Date Response", "Yes or No Response", "Number Response",
-			"Amount Response", "One Choice From List", "Checkbox List", "Confirmation", "Signature & Date",
-			"Page Break", "", "", "",
-			"PI-Patient Demographics, All", "PI-Patient Demographics, Brief", "PI-Patient Name Information",
-			"PI-Patient Address Information", "PI-Patient Phone Information", "PI-Medical Alerts",
-			"PI-Referral Name", "PI-Spouse/Responsible Party, All", "PI-Spouse/Responsible Party, Brief",
-			"PI-Spouse/Responsible Party, Name Information", "PI-Employment Information",
-			"PI-Primary Dental Insurance Information", "PI-Primary Dental Insurance Information, Brief",
-			"PI-Secondary Dental Insurance Information", "PI-Secondary Dental Insurance Information, Brief",
-			"PI-Primary Medical Insurance Information", "PI-Primary Medical Insurance Information, Brief",
-			"PI-Secondary Medical Insurance Information", "PI-Secondary Medical Insurance Information, Brief"
-		};
-
 		private QQuestionRecord m_QuestionRecord = new QQuestionRecord();
 
 		public QQuestionRecord QuestionRecord
@@ -65,7 +48,7 @@ namespace Rallato.Questionnaire
 
 		public string[] ResponseTypeDisplay
 		{
-			get { return s_ResponseTypeDisplay; }
+			get { return QQuestionRecord.QuestionTypeNames; }
 		}
 
 		public void SetQuestionObject(QQuestionRecord question)

@@ -128,6 +128,7 @@ namespace Rallato.Questionnaire
 		public void SetQuestionnaireByObject(QFormRecord qFormRecord)
 		{
 			m_Questionnaire.QRecord = qFormRecord;
+			m_Questionnaire.QuestionRecords = null;
             LoadQuestionnaire();
 		}
 
@@ -429,6 +430,7 @@ namespace Rallato.Questionnaire
             // practice-info, respondent and expiration settings carry over from the source.
             newQManager.CurrentQ.VersionNumber = 0;
             newQManager.CurrentQ.Category = formCategory;
+            if (type != NewQFormTypes.ShallowCopy) newQManager.CurrentQ.QRecord.FormID = QManager.CurrentQ.FormID; // a new version stays in the form's family
             newQManager.CurrentQ.HasResponses = false;
             newQManager.CurrentQ.HasSignature = false;
             newQManager.CurrentQ.InstalledDefault = false;
@@ -494,6 +496,7 @@ namespace Rallato.Questionnaire
 
 		private bool UpdateQuestionnaireToDB()
 		{
+			if (m_Questionnaire.QRecord.FormID == 0) m_Questionnaire.QRecord.FormID = m_Questionnaire.UniqueID; // a form's first version starts its family
 			bool updateSuccess = m_Questionnaire.QRecord.Update();
 			return updateSuccess;
 		}
@@ -588,7 +591,7 @@ namespace Rallato.Questionnaire
                         {
                             if (qmm.ResponseType == 26)
                             {
-                                EntityCollection rs = QResponseSetRecord.LoadByFormUID(null, QManager.CurrentQ.FormID);
+                                EntityCollection rs = QResponseSetRecord.LoadByFormUID(null, QManager.CurrentQ.UniqueID);
                                 if (rs.Count > 0)
                                 {
                                     SetQuestionnaireToInactive(QManager);

@@ -1,13 +1,14 @@
 /*
  * Plain stand-in for the Flash questionnaire renderer (FlashViewer.QFlashControl). Instead of
- * playing a movie it shows the one question of the questionnaire XML handed to LoadXml as
- * labelled fields: every answer element is a text box (a check box inside a "responses" list, for
- * the "selected" mark), every element holding others is a group heading, and fields marked
- * changed="1" are highlighted. ProcessXml writes the edited fields back into the document and
- * GetResponseXml hands it back; with no edits it hands back the loaded text unchanged. Changing a
- * headofhouse answer raises ResponsiblePartyChanged (spouse/responsible-party questions, types
- * 28-30) or EmployerChanged (employer question, type 31). The fields are laid out in the part of
- * the control its parent shows.
+ * playing a movie it shows the questions of the questionnaire XML handed to LoadXml (shown as the
+ * form itself, DisplayType Actual, after the practice header lines) as labelled fields: every
+ * answer element is a text box (a check box inside a "responses" list, for the "selected" mark),
+ * every element holding others is a group heading, and fields marked changed="1" are
+ * highlighted. ProcessXml writes the edited fields back into the document and GetResponseXml
+ * hands it back; with no edits it hands back the loaded text unchanged. Changing a headofhouse
+ * answer raises ResponsiblePartyChanged (spouse/responsible-party questions, types 28-30) or
+ * EmployerChanged (employer question, type 31). The fields are laid out in the part of the
+ * control its parent shows.
  */
 using System;
 using System.Collections.Generic;
@@ -88,7 +89,7 @@ namespace FlashViewer
 			m_View.Controls.Add(new Label { AutoSize = true, Text = Path.GetFileNameWithoutExtension(path.Replace('\\', '/')) });
 		}
 
-		/// <summary>Shows the first question of the questionnaire document as fields.</summary>
+		/// <summary>Shows the questions of the questionnaire document as fields.</summary>
 		public void LoadXml(string xml)
 		{
 			m_Xml = xml;
@@ -96,9 +97,12 @@ namespace FlashViewer
 			m_Edited = false;
 			ClearView();
 			XElement questions = m_Doc.Root.Element("Questions");
-			XElement question = questions != null ? questions.Elements().FirstOrDefault() : null;
+			XElement header = m_Doc.Root.Element("GeneralInfo");
+			if (DisplayType == eDisplayType.Actual && header != null)
+				foreach (XElement line in header.Elements().Where(e => e.Value.Length > 0))
+					m_View.Controls.Add(new Label { AutoSize = true, UseMnemonic = false, Text = line.Name.LocalName + ": " + line.Value });
 			m_QuestionType = 0;
-			if (question != null)
+			foreach (XElement question in questions != null ? questions.Elements() : Enumerable.Empty<XElement>())
 			{
 				int.TryParse((string)question.Attribute("type"), out m_QuestionType);
 				XElement text = question.Element("text");
