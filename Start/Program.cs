@@ -62,7 +62,17 @@ namespace Start
 				Console.Error.WriteLine("usage: Start.exe [--user NAME] import-questionnaire FILE [CATEGORY]");
 				return 2;
 			}
-			bool imported = Rallato.Questionnaire.QSetupForm.CreateNewQuestionnaireFromXML(File.ReadAllText(args[0]), args.Length > 1 ? args[1] : null);
+			string xml;
+			try
+			{
+				xml = File.ReadAllText(args[0]);
+			}
+			catch (IOException e)
+			{
+				Console.Error.WriteLine(e.Message);
+				return 1;
+			}
+			bool imported = Rallato.Questionnaire.QSetupForm.CreateNewQuestionnaireFromXML(xml, args.Length > 1 ? args[1] : null);
 			Console.WriteLine(imported ? "imported: " + args[0] : "not imported: " + args[0]);
 			return imported ? 0 : 1;
 		}

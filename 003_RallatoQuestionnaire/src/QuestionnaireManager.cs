@@ -602,12 +602,12 @@ namespace Rallato.Questionnaire
                                 {
                                     QManager.CurrentQ.VersionDate = DateTime.Now;
                                     QManager.CurrentQ.NewFormTypes = NewQFormTypes.EditSameVersion;
+                                    qmm.StringResponse = QuestionnaireData.GetMedAlerts();
+                                    qmm.SaveQuestion();
                                     // QuestionRecords is loaded before saving so that
                                     // SaveQuestionnaire rewrites every question and its link
                                     // order, not just this one.
                                     QManager.CurrentQ.QuestionRecords = QManager.GetFormQuestionRecords();
-                                    qmm.StringResponse = QuestionnaireData.GetMedAlerts();
-                                    qmm.SaveQuestion();
                                     QManager.SaveQuestionnaire();                                                   
                                     break;
                                 }
