@@ -94,6 +94,9 @@ namespace Rallato.Questionnaire
 			this.CancelButton.Text = "Cancel";
 			this.CancelButton.Click += new System.EventHandler(this.CancelButton_Click);
 			this.AcceptButton = this.OkButton;
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(291, 140);
 			this.ControlBox = false;
 			this.Controls.Add(this.radioButton2);
@@ -101,7 +104,6 @@ namespace Rallato.Questionnaire
 			this.Controls.Add(this.CancelButton);
 			this.Controls.Add(this.OkButton);
 			this.Controls.Add(this.ultraLabel1);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.KeyPreview = true;
 			this.Name = "NewQFormOptionsForm";
 			this.ShowInTaskbar = false;

@@ -81,6 +81,8 @@ namespace Rallato.Questionnaire.QManagerForms
 			this.CloseButton.Click += new System.EventHandler(this.CloseButton_Click);
 			this.AcceptButton = this.CloseButton;
 			this.CancelButton = this.CloseButton;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(784, 557);
 			this.Controls.Add(this.qFlashControl1);
 			this.Controls.Add(this.CloseButton);

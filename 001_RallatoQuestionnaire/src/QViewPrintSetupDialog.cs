@@ -105,6 +105,9 @@ namespace Rallato.Questionnaire
 			this.CancelButton.Text = "Cancel";
 			this.CancelButton.Click += new System.EventHandler(this.CancelButton_Click);
 			this.AcceptButton = this.OkButton;
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(340, 146);
 			this.ControlBox = false;
 			this.Controls.Add(this.CancelButton);
@@ -115,7 +118,6 @@ namespace Rallato.Questionnaire
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.StyleComboBox);
 			this.Controls.Add(this.label1);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.KeyPreview = true;
 			this.Name = "QViewPrintSetupDialog";
 			this.ShowInTaskbar = false;

@@ -113,6 +113,9 @@ namespace Rallato.Questionnaire
 			this.CancelButton.Text = "Cancel";
 			this.CancelButton.Click += new System.EventHandler(this.CancelButton_Click);
 			this.AcceptButton = this.OkButton;
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(330, 112);
 			this.ControlBox = false;
 			this.Controls.Add(this.label1);
@@ -121,7 +124,6 @@ namespace Rallato.Questionnaire
 			this.Controls.Add(this.CancelButton);
 			this.Controls.Add(this.OkButton);
 			this.Controls.Add(this.ultraLabel1);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.KeyPreview = true;
 			this.Name = "SetExpirationForm";
 			this.ShowInTaskbar = false;

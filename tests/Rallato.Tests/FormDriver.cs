@@ -1,15 +1,14 @@
 /*
  * Test helper: plays the user at the modal windows a job opens. Each step waits (20 s at most) until
  * the newest open window is of the named type, then acts on it (clicks, types, reads). Under
- * xvfb there is no window manager, so the driver also marks that window the X server's active
- * window as a window manager would (Form.ActiveForm reads it). A window left open, a step that
+ * xvfb there is no window manager, so the driver also marks that window active as a window
+ * manager would (Form.ActiveForm reads the mark). A window left open, a step that
  * never came or an exception in an event handler fails the run.
  */
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -72,7 +71,7 @@ namespace Rallato.Tests
 				if (top != null)
 				{
 					m_Seen.Add(top);
-					MakeActive(top);
+					Stubs.WindowManager.ActiveWindow.Mark(top);
 				}
 				if (m_Failure == null && m_Steps.Count > 0 && top != null && top.GetType().Name == m_Steps.Peek().Key)
 				{
@@ -102,7 +101,7 @@ namespace Rallato.Tests
 			return string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + Text(f) + "'"));
 		}
 
-		/// <summary>The window's title and the texts of its labels (a message box's message).</summary>
+		/// <summary>The window's title and, for a message box, its message.</summary>
 		public static string Text(Form f)
 		{
 			FieldInfo msg = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -127,21 +126,6 @@ namespace Rallato.Tests
 		public static void RaiseClick(Control c)
 		{
 			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-		}
-
-		[DllImport("libX11")] private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
-		[DllImport("libX11")] private static extern IntPtr XDefaultRootWindow(IntPtr display);
-		[DllImport("libX11")] private static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type, int format, int mode, ref IntPtr data, int count);
-
-		private static void MakeActive(Form f)
-		{
-			Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
-			FieldInfo dpy = x11 != null ? x11.GetField("DisplayHandle", BindingFlags.Static | BindingFlags.NonPublic) : null;
-			if (dpy == null || Form.ActiveForm == f) return;
-			IntPtr display = (IntPtr)dpy.GetValue(null);
-			IntPtr window = f.Handle;
-			// XA_WINDOW = 33, 32-bit items, PropModeReplace = 0
-			XChangeProperty(display, XDefaultRootWindow(display), XInternAtom(display, "_NET_ACTIVE_WINDOW", false), (IntPtr)33, 32, 0, ref window, 1);
 		}
 	}
 }
