@@ -17,6 +17,12 @@ namespace CrystalDecisions.Windows.Forms
 		public CrystalReportViewer()
 		{
 			Controls.Add(m_tables);
+			// a grid is sized to its text only once its tab is shown
+			m_tables.SelectedIndexChanged += delegate
+			{
+				if (m_tables.SelectedTab != null)
+					((DataGridView)m_tables.SelectedTab.Controls[0]).AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+			};
 		}
 
 		public object ReportSource
