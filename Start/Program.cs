@@ -17,6 +17,7 @@ namespace Start
 		private static readonly Dictionary<string, Func<string, string[], int>> Commands =
 			new Dictionary<string, Func<string, string[], int>>
 			{
+				{ "daily-huddle", DailyHuddle },
 			};
 
 		[STAThread]
@@ -41,6 +42,13 @@ namespace Start
 				Console.Error.WriteLine("unknown user: " + user);
 			Application.EnableVisualStyles();
 			return command(user, rest.Skip(1).ToArray());
+		}
+
+		/// <summary>daily-huddle [yyyy-MM-dd]: the Daily Huddle report run for the date, today when none is given.</summary>
+		private static int DailyHuddle(string user, string[] args)
+		{
+			DateTime date = args.Length > 0 ? DateTime.ParseExact(args[0], "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) : DateTime.Today;
+			return RptDailyHuddle.DailyHuddleReport.Run(date) ? 0 : 1;
 		}
 	}
 }

@@ -466,7 +466,7 @@ namespace RptDailyHuddle
                 // Before the incoming options replace the current ones, their continuing-care id
                 // list is refilled from the current options. The ids held by this object therefore
                 // carry over into the new options object.
-                if (filterOptions != null && filterOptions.IDsForContinuingCareTypes != null)
+                if (filterOptions != null && filterOptions != m_filterOptions && filterOptions.IDsForContinuingCareTypes != null)
                 {
                     filterOptions.IDsForContinuingCareTypes.Clear();
                     foreach (int cct in m_filterOptions.IDsForContinuingCareTypes)

@@ -710,6 +710,8 @@ namespace RptDailyHuddle
                 // The account-balance caption therefore reads "over $" followed by
                 // GetMoneyString's text for 10.
                 defaultTheme.AccountBalance = 10;
+                // the least count the setup dialog shows and restores
+                defaultTheme.MissedAppts = 1;
                 return defaultTheme;
             }
         }
