@@ -467,7 +467,7 @@ namespace RptDailyHuddle
                     string theItem;
 
                     theItem = GetSortOrderString(selection);
-                    // a replaced row loses its check state on some hosts, so it is put back
+                    // Mono drops the check state of a replaced row, so it is put back
                     bool isChecked = this.checkedListBoxSectionOrder.GetItemChecked(count);
                     this.checkedListBoxSectionOrder.Items[count] = theItem;
                     this.checkedListBoxSectionOrder.SetItemChecked(count, isChecked);
