@@ -21,6 +21,7 @@ namespace Start
 				{ "questionnaire-setup", QuestionnaireSetup },
 				{ "import-questionnaire", ImportQuestionnaire },
 				{ "update-medical-alert-questions", UpdateMedicalAlertQuestions },
+				{ "daily-huddle", DailyHuddle },
 			};
 
 		[STAThread]
@@ -83,6 +84,13 @@ namespace Start
 		{
 			Rallato.Questionnaire.QuestionnaireManager.UpdateQuestionnairesWithMedicalAlertQuestions();
 			return 0;
+		}
+
+		/// <summary>daily-huddle [yyyy-MM-dd]: the Daily Huddle report run for the date, today when none is given.</summary>
+		private static int DailyHuddle(string user, string[] args)
+		{
+			DateTime date = args.Length > 0 ? DateTime.ParseExact(args[0], "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) : DateTime.Today;
+			return RptDailyHuddle.DailyHuddleReport.Run(date) ? 0 : 1;
 		}
 	}
 }

@@ -467,7 +467,10 @@ namespace RptDailyHuddle
                     string theItem;
 
                     theItem = GetSortOrderString(selection);
+                    // Mono drops the check state of a replaced row, so it is put back
+                    bool isChecked = this.checkedListBoxSectionOrder.GetItemChecked(count);
                     this.checkedListBoxSectionOrder.Items[count] = theItem;
+                    this.checkedListBoxSectionOrder.SetItemChecked(count, isChecked);
                 }
             }
         }
