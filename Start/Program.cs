@@ -17,6 +17,7 @@ namespace Start
 		private static readonly Dictionary<string, Func<string, string[], int>> Commands =
 			new Dictionary<string, Func<string, string[], int>>
 			{
+				{ "update-patient-info", UpdatePatientInfo },
 			};
 
 		[STAThread]
@@ -41,6 +42,28 @@ namespace Start
 				Console.Error.WriteLine("unknown user: " + user);
 			Application.EnableVisualStyles();
 			return command(user, rest.Skip(1).ToArray());
+		}
+
+		/// <summary>update-patient-info PATIENT_ID RESPONSE_SET_ID: opens the patient for edit and shows the stored answers against the family file.</summary>
+		private static int UpdatePatientInfo(string user, string[] args)
+		{
+			int patientId, responseSetId;
+			if (args.Length < 2 || !int.TryParse(args[0], out patientId) || !int.TryParse(args[1], out responseSetId))
+			{
+				Console.Error.WriteLine("usage: Start.exe update-patient-info PATIENT_ID RESPONSE_SET_ID");
+				return 2;
+			}
+			Rallato.POAssist.Patient patient = new Rallato.POAssist.Patient(patientId);
+			Rallato.PORep.Questionaire.QResponseSetRecord responseSet = new Rallato.PORep.Questionaire.QResponseSetRecord(responseSetId);
+			if (!patient.IsValid || responseSet.ResponseSetUniqueID == 0)
+			{
+				Console.Error.WriteLine(!patient.IsValid ? "no patient " + patientId : "no response set " + responseSetId);
+				return 1;
+			}
+			// Held by another workstation, the patient stays readable; its writes then report the conflict.
+			patient.BeginEdit();
+			Rallato.Questionnaire.UpdatePatientInfoForm.ShowUpdatePatientInfoForm(patient, responseSet);
+			return 0;
 		}
 	}
 }

@@ -581,9 +581,9 @@ namespace Rallato.Questionnaire
                 if (this.QuestionType == eQuestionTypes.PriDentInsAll || this.QuestionType == eQuestionTypes.SecDentInsAll
                     || this.QuestionType == eQuestionTypes.PriMedInsAll || this.QuestionType == eQuestionTypes.SecMedInsAll)
                 {
-                    // A BirthDate equal to DateTime.MinValue is treated as no date on file and
+                    // A BirthDay equal to DateTime.MinValue is treated as no date on file and
                     // adds no entry.
-                    if (insSubscriber.BirthDate != DateTime.MinValue)
+                    if (insSubscriber.BirthDay != DateTime.MinValue)
                     {
                         Insured.Add(new ResponseData(QuestionnaireData.DATE_TYPE_TEXT, insSubscriber.BirthDay.ToShortDateString(),
                             Enum.GetName(typeof(ePatientResponseTypes), ePatientResponseTypes.bday), null, false, (Int16)ePatientResponseTypes.bday));

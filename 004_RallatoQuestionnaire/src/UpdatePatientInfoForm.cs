@@ -2248,7 +2248,7 @@ namespace Rallato.Questionnaire
 			 patient.MiddleName,
 			 patient.SSN,
 			 patient.PrimaryProvider.ProviderId,
-			 patient.ChartNum);
+			 patient.ChartNumber);
 
 			UpdatePatient(patient, question, saveAsNewRecord);
 
@@ -2279,7 +2279,7 @@ namespace Rallato.Questionnaire
 				 patient.MiddleName,
 				 patient.SSN,
 				 patient.PrimaryProvider.ProviderId,
-				 patient.ChartNum);
+				 patient.ChartNumber);
 
 				Audit.WritePatientChange(oldPatInfo, newPatInfo);
 

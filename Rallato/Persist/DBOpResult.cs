@@ -7,7 +7,9 @@ namespace Rallato.Persist
 	{
 		Updated,
 		Insert,
-		SqlObSoleteConcurrencyConflict
+		SqlObSoleteConcurrencyConflict,
+		/// <summary>Another record already holds a value that must be unique (e.g. a patient's SSN).</summary>
+		DuplicateKey
 	}
 
 	public class DBOpResult

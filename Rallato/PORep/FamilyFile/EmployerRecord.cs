@@ -27,5 +27,11 @@ namespace Rallato.PORep.FamilyFile
 		public string State { get; set; }
 		public string Zip { get; set; }
 		public string Phone { get; set; }
+
+		/// <summary>Every employer, by Name.</summary>
+		public static EntityCollection LoadAll()
+		{
+			return Select<EmployerRecord>(null, (a, b) => string.Compare(a.Name, b.Name, System.StringComparison.CurrentCultureIgnoreCase));
+		}
 	}
 }

@@ -3,7 +3,8 @@
  * own PatientId); the home address is an AddressRecord, the employer an EmployerRecord. Each of the
  * four insurance slots (primary/secondary dental, primary/secondary medical) holds the insured
  * subscriber's PatientId (0 = no coverage), the carrier, the policy ID number and the patient's
- * relationship code to the subscriber. MedicalAlertMask: bit n set = alert DefId n+1.
+ * relationship code to the subscriber. MedicalAlertMask: bit n set = alert DefId n+1. PatientNote and
+ * GuarantorNote are the patient's note and, on the guarantor's row, the family's account note.
  */
 using System;
 using Rallato.Persist;
@@ -65,6 +66,9 @@ namespace Rallato.PORep.FamilyFile
 		public short SecInsRelationship { get; set; }
 		public short PriMedInsRelationship { get; set; }
 		public short SecMedInsRelationship { get; set; }
+		public string PrimProviderId { get; set; }
+		public string PatientNote { get; set; }
+		public string GuarantorNote { get; set; }
 
 		/// <summary>Every patient of the family of <paramref name="guarantorId"/>, guarantor included, in PatientId order.</summary>
 		public static EntityCollection LoadFamily(int guarantorId)

@@ -1,5 +1,6 @@
 /*
- * One insurance carrier/plan: the company, its address and the group number.
+ * One insurance carrier/plan: the company, its address and the group number; Medical marks a medical
+ * (not dental) plan, InsuranceTableId the coverage table (InsTab2Record rows) it uses.
  */
 using Rallato.Persist;
 
@@ -27,5 +28,13 @@ namespace Rallato.PORep.Insurance
 		public string CompanyCity { get; set; }
 		public string CompanyState { get; set; }
 		public string CompanyZip { get; set; }
+		public bool Medical { get; set; }
+		public int InsuranceTableId { get; set; }
+
+		/// <summary>Every carrier, by CompanyName.</summary>
+		public static EntityCollection LoadAll()
+		{
+			return Select<CarrierRecord>(null, (a, b) => string.Compare(a.CompanyName, b.CompanyName, System.StringComparison.CurrentCultureIgnoreCase));
+		}
 	}
 }

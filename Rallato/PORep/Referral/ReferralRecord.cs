@@ -1,5 +1,6 @@
 /*
- * One referral source that is not a patient: a referring doctor or other entity.
+ * One referral source: a referring doctor or other entity, or (PatientId set) the referral entry of a
+ * patient who refers others.
  */
 using Rallato.Persist;
 
@@ -24,5 +25,12 @@ namespace Rallato.PORep.Referral
 		public string LastName { get; set; }
 		public string FirstName { get; set; }
 		public string MiddleName { get; set; }
+		public int PatientId { get; set; }
+
+		/// <summary>Every referral source, by LastName.</summary>
+		public static EntityCollection LoadAll()
+		{
+			return Select<ReferralRecord>(null, (a, b) => string.Compare(a.LastName, b.LastName, System.StringComparison.CurrentCultureIgnoreCase));
+		}
 	}
 }
