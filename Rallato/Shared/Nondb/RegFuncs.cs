@@ -19,10 +19,10 @@ namespace Rallato.Shared.Nondb
 			return WithSeparator(Path.GetFullPath(path));
 		}
 
-		/// <summary>Folder of the program files, ending with a separator.</summary>
+		/// <summary>Folder of the program files (where this library is installed), ending with a separator.</summary>
 		public static string GetPelneroExePath()
 		{
-			return WithSeparator(AppDomain.CurrentDomain.BaseDirectory);
+			return WithSeparator(Path.GetDirectoryName(typeof(RegFuncs).Assembly.Location));
 		}
 
 		/// <summary>A setting of Rallato.ini; the default when it is missing. Never null.</summary>

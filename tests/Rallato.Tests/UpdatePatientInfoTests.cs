@@ -1,0 +1,165 @@
+/*
+ * Tests of the Update Patient Info dialog (004) as Start.exe opens it: a family (head of house John,
+ * his wife Mary who answered the questionnaire, their son Tom) with an employer, dental insurance,
+ * a referral and medical alerts, and Mary's answers, which differ from the family file. Each test
+ * drives the dialog through its own list, options and Update button (FormDriver) and reads back
+ * what was written to the data folder.
+ */
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using FlashViewer;
+using Infragistics.Win.UltraWinListView;
+using Infragistics.Win.UltraWinToolbars;
+using Rallato.POAssist;
+using Rallato.PORep.Questionaire;
+using Rallato.Questionnaire;
+using Xunit;
+
+namespace Rallato.Tests
+{
+	public class UpdatePatientInfoTests
+	{
+		/// <summary>Rows of the dialog's list, in list order.</summary>
+		private const int Demographics = 0, Alerts = 1, Referral = 2, RespParty = 3, EmployerRow = 4, Insurance = 5, InsuranceBrief = 6, Note = 7;
+
+		/// <summary>The family, its records and Mary's answers (response set 1, form 1); response set 2 is an old form whose alert list lacks Diabetes.</summary>
+		private static void Family(TestData d, string referral = "Peter Parker")
+		{
+			d.Table("PatientRecord",
+				"PatientId='1' GuarantorId='1' AddressId='1' EmployerId='1' FamPos='0' Gender='1' Status='ACTIVE' Title='Mr' LastName='Smith' FirstName='John' BirthDate='1975-02-03T00:00:00' SSN='111223333' ChartNum='SM001' DriversLicense='D1234567' Email='john@example.com' PrimInsuredId='1' PrimCarrierId='1' PrimInsIDNum='DD-5551'",
+				"PatientId='2' GuarantorId='1' AddressId='1' EmployerId='2' FamPos='1' Gender='2' Status='ACTIVE' Title='Mrs' LastName='Smith' FirstName='Mary' BirthDate='1978-06-15T00:00:00' SSN='222334444' ChartNum='SM002' Email='mary@example.com' PrimInsuredId='1' PrimCarrierId='1' PrimInsIDNum='DD-5551' PriInsRelationship='1' MedicalAlertMask='1'",
+				"PatientId='3' GuarantorId='1' AddressId='1' FamPos='2' Gender='1' Status='ACTIVE' LastName='Smith' FirstName='Tom' ChartNum='SM003'",
+				"PatientId='4' GuarantorId='4' AddressId='2' Gender='1' Status='ACTIVE' Title='Mr' LastName='Parker' FirstName='Peter' ChartNum='PA001'");
+			d.Table("AddressRecord", "AddressId='1' Street='12 Oak Street' City='Springfield' State='IL' Zip='62701' Phone='(217) 555-0100'",
+				"AddressId='2' Street='20 Ingram Street' City='Springfield' State='IL' Zip='62702' Phone='(217) 555-0300'");
+			d.Table("EmployerRecord", "EmployerId='1' Name='Acme Corp' Street='1 Industry Way' City='Springfield' State='IL' Zip='62703' Phone='(217) 555-0400'",
+				"EmployerId='2' Name='City Library' Street='5 Main Street' City='Springfield' State='IL' Zip='62701' Phone='(217) 555-0500'",
+				"EmployerId='3' Name='Globex Inc' Street='9 Tower Road' City='Shelbyville' State='IL' Zip='62565' Phone='(217) 555-0600'");
+			d.Table("CarrierRecord", "CarrierId='1' CompanyName='Delta Dental' GroupNum='G-100' CompanyStreet='PO Box 100' CompanyCity='Chicago' CompanyState='IL' CompanyZip='60601' InsuranceTableId='1'",
+				"CarrierId='2' CompanyName='Guardian Dental' GroupNum='G-200' CompanyStreet='PO Box 200' CompanyCity='Peoria' CompanyState='IL' CompanyZip='61602' InsuranceTableId='2'");
+			d.Table("InsTab2Record", "InsTab2Id='1' InsTabId='1' ProcCode='D1110' CoveragePercent='80'", "InsTab2Id='2' InsTabId='1' ProcCode='D2740' CoveragePercent='50'");
+			d.Table("ReferralRecord", "ReferralId='1' Title='Dr.' LastName='Jones' FirstName='Alan'", "ReferralId='2' Title='Dr.' LastName='Lee' FirstName='Lisa'");
+			d.Table("ReferralActsRec", "RefActId='1' PatientId='2' ReferralType='2' SourceId='1' RefActDate='2020-01-10T00:00:00'");
+			d.Table("DefMedAlertRecord", "DefId='1' Description='Asthma'", "DefId='2' Description='Latex'", "DefId='3' Description='Diabetes'");
+			d.Table("ApptRecord", "AppointmentId='1' PatientId='2' Date='2024-04-01T00:00:00' PatientName='Smith, Mary' Phone='(217) 555-0100'");
+			d.Table("QFormRecord", "FormUniqueID='1' FormID='1' FormName='New Patient Intake' FormVersion='1' ActiveString='Y' RespondentType='1'",
+				"FormUniqueID='2' FormID='2' FormName='Old Medical History' FormVersion='1' ActiveString='Y' RespondentType='1'");
+			d.Table("QQuestionRecord", "QuestionUniqueID='1' QuestionType='21'",
+				"QuestionUniqueID='2' QuestionType='26' DefaultResponseText='Asthma[1]&#xD;&#xA;Diabetes[3]&#xD;&#xA;Latex[2]'",
+				"QuestionUniqueID='3' QuestionType='27'", "QuestionUniqueID='4' QuestionType='28'", "QuestionUniqueID='5' QuestionType='31'",
+				"QuestionUniqueID='6' QuestionType='32'", "QuestionUniqueID='7' QuestionType='33'",
+				"QuestionUniqueID='8' QuestionType='7' QuestionText='Anything else we should know?' isUsedToUpdatePatientInfo='true'",
+				"QuestionUniqueID='9' QuestionType='26' DefaultResponseText='Asthma[1]&#xD;&#xA;Latex[2]'");
+			d.Table("QFormQuestionLinkRecord", Enumerable.Range(1, 9).Select(q =>
+				string.Format("LinkUniqueID='{0}' FormUniqueID='{1}' QuestionUniqueID='{0}' QuestionOrder='{2}'", q, q < 9 ? 1 : 2, q < 9 ? q - 1 : 0)).ToArray());
+			d.Table("QResponseSetRecord", "ResponseSetUniqueID='1' FormUniqueID='1' PatientID='2' ResponseDate='2024-03-01T00:00:00' ModifiedDate='2024-03-02T00:00:00'",
+				"ResponseSetUniqueID='2' FormUniqueID='2' PatientID='2' ResponseDate='2019-05-01T00:00:00' ModifiedDate='2019-05-01T00:00:00'");
+			List<string> r = new List<string>();
+			Action<int, int, string> add = (q, type, text) => r.Add(string.Format("ResponseSetUniqueID='{0}' QuestionUniqueID='{1}' ResponseType='{2}' ResponseText='{3}'", q == 9 ? 2 : 1, q, type, text));
+			// Mary: a middle initial, a new email, street, zip and home phone
+			foreach (string a in new[] { "40 Smith", "41 Mary", "42 J", "44 Mrs", "45 2", "46 1", "47 06/15/1978", "48 mary.smith@example.com", "49 45 Elm Road",
+				"51 Springfield", "52 IL", "53 62704", "54 (217) 555-0199", "59 222334444", "64 SM002" })
+				add(1, short.Parse(a.Substring(0, 2)), a.Substring(3));
+			add(2, 26, "1,3");
+			add(3, 27, referral);
+			// the head of house as responsible party (2), with a new driver's license and email
+			foreach (string a in new[] { "90 2", "63 D7654321", "40 Smith", "41 John", "44 Mr", "45 1", "46 0", "47 02/03/1975", "48 john.smith@example.com",
+				"49 12 Oak Street", "51 Springfield", "52 IL", "53 62701", "54 (217) 555-0100", "59 111223333" })
+				add(4, short.Parse(a.Substring(0, 2)), a.Substring(3));
+			// Mary's employer (1): Globex Inc
+			foreach (string a in new[] { "70 1", "71 Globex Inc", "72 9 Tower Road", "74 Shelbyville", "75 IL", "76 62565", "77 (217) 555-0600" })
+				add(5, short.Parse(a.Substring(0, 2)), a.Substring(3));
+			// primary dental insurance: a new ID number and group
+			foreach (string a in new[] { "80 1", "81 DD-9999", "89 Delta Dental", "82 G-101", "83 PO Box 100", "85 Chicago", "86 IL", "87 60601", "40 Smith", "41 John",
+				"47 02/03/1975", "49 12 Oak Street", "51 Springfield", "52 IL", "53 62701", "71 Acme Corp", "72 1 Industry Way", "74 Springfield", "75 IL", "76 62703" })
+				add(6, short.Parse(a.Substring(0, 2)), a.Substring(3));
+			foreach (string a in new[] { "80 1", "89 Guardian Dental", "40 Smith", "41 John" })
+				add(7, short.Parse(a.Substring(0, 2)), a.Substring(3));
+			add(8, 7, "Prefers morning appointments");
+			add(9, 26, "2");
+			d.Table("QResponseRecord", r.ToArray());
+		}
+
+		/// <summary>What Start.exe update-patient-info does: opens the patient for edit and shows the dialog.</summary>
+		private static DialogResult Show(int patientId, int responseSetId)
+		{
+			Patient patient = new Patient(patientId);
+			patient.BeginEdit();
+			return UpdatePatientInfoForm.ShowUpdatePatientInfoForm(patient, new QResponseSetRecord(responseSetId));
+		}
+
+		private static UltraListView List(UpdatePatientInfoForm f)
+		{
+			return FormDriver.Get<UltraListView>(f, "ultraListView1");
+		}
+
+		private static void Select(UpdatePatientInfoForm f, int row)
+		{
+			List(f).SelectedItems.Add(List(f).Items[row]);
+		}
+
+		private static bool IsRed(UpdatePatientInfoForm f, int row)
+		{
+			return List(f).Items[row].Appearance.ForeColor == Color.Red;
+		}
+
+		private static void Click(UpdatePatientInfoForm f, string button)
+		{
+			FormDriver.Get<Button>(f, button).PerformClick();
+		}
+
+		/// <summary>Clicks a menu tool of the Options button: a state button is checked, any other tool clicked.</summary>
+		private static void Tool(UpdatePatientInfoForm f, string key)
+		{
+			ToolBase tool = FormDriver.Get<UltraToolbarsManager>(f, "ultraToolbarsManager1").Tools[key];
+			if (tool is StateButtonTool)
+				((StateButtonTool)tool).Checked = true;
+			else
+				FormDriver.Call(f, "ultraToolbarsManager1_ToolClick", null, new ToolClickEventArgs(tool));
+		}
+
+		/// <summary>The first question of the answer (upper) or family-file (lower) control.</summary>
+		private static XElement Shown(UpdatePatientInfoForm f, string control)
+		{
+			QFlashControl flash = FormDriver.Get<QFlashControl>(f, control);
+			flash.ProcessXml();
+			return XDocument.Parse(flash.GetResponseXml()).Root.Element("Questions").Elements().First();
+		}
+
+		[Fact]
+		public void Dialog_ListsPatientInfoQuestions_RedWhereTheAnswerDiffers_AndRefusesALockedResponseSet()
+		{
+			using (TestData data = new TestData())
+			{
+				Family(data, "Dr. Jones, Alan");
+				List<string> rows = null;
+				string answer = null, family = null;
+				new FormDriver().On<UpdatePatientInfoForm>(f =>
+				{
+					rows = List(f).Items.Select(i => i.Text + (IsRed(f, i.Index) ? ": red" : ": blue")).ToList();
+					Select(f, Demographics);
+					answer = (string)Shown(f, "responseFlashControl").Element("street1");
+					family = (string)Shown(f, "patientFlashControl").Element("street1");
+				}).Do(() => Click(FormDriver.Open<UpdatePatientInfoForm>(), "CloseButton")).Run(() => Show(2, 1));
+
+				Assert.Equal(new[] { "PI-Patient Demographics, All: red", "PI-Medical Alerts: red", "PI-Referral Name: blue",
+					"PI-Spouse/Responsible Party, All: red", "PI-Employment Info: red", "PI-Primary Dental Insurance: red",
+					"PI-Primary Dental Ins, Brief: red", "PI-Anything else we should know?: red" }, rows);
+				Assert.Equal("45 Elm Road", answer);
+				Assert.Equal("12 Oak Street", family);
+
+				// another workstation holds the response set: the user is told so, and Cancel gives up
+				QResponseSetRecord other = new QResponseSetRecord(1);
+				Assert.True(other.BeginEdit());
+				DialogResult result = DialogResult.None;
+				new FormDriver().Answer("being edited on another workstation", DialogResult.Cancel).Run(() => result = Show(2, 1));
+				Assert.Equal(DialogResult.Cancel, result);
+				other.CancelEdit();
+			}
+		}
+	}
+}
