@@ -85,6 +85,11 @@ namespace Rallato.Tests
 				Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
 				DateTime end = DateTime.Now.AddSeconds(seconds);
 				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+				// Steps are posted rather than run in the tick: a timer does not tick again while
+				// its handler is inside a modal dialog, a posted step does not hold it up.
+				Control poster = new Control();
+				poster.CreateControl();
+				bool posted = false;
 				timer.Tick += delegate
 				{
 					if (DateTime.Now > end || Error != null)
@@ -94,17 +99,22 @@ namespace Rallato.Tests
 						foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.DialogResult = DialogResult.Cancel;
 						return;
 					}
-					if (m_Steps.Count == 0) return;
+					if (m_Steps.Count == 0 || posted) return;
 					Func<bool> step = m_Steps.First.Value;
 					m_Steps.RemoveFirst();
-					try
+					posted = true;
+					poster.BeginInvoke((MethodInvoker)delegate
 					{
-						if (!step()) m_Steps.AddFirst(step);
-					}
-					catch (Exception e)
-					{
-						if (Error == null) Error = e;
-					}
+						posted = false;
+						try
+						{
+							if (!step()) m_Steps.AddFirst(step);
+						}
+						catch (Exception e)
+						{
+							if (Error == null) Error = e;
+						}
+					});
 				};
 				timer.Start();
 				try

@@ -161,5 +161,36 @@ namespace Rallato.Tests
 				other.CancelEdit();
 			}
 		}
+	
+		/// <summary>Update on the demographics row with the answer's address as a new address of Mary's (she shares John's).</summary>
+		[Fact]
+		public void Update_WritesDemographicsAndANewAddress_AndTheRowTurnsBlue()
+		{
+			using (TestData data = new TestData())
+			{
+				Family(data);
+				bool redAfter = true;
+				UpdatePatientInfoForm form = null;
+				new FormDriver().On<UpdatePatientInfoForm>(f => { form = f; Click(f, "UpdateButton"); })
+					.Answer("will be used to update\nthe patient's information", DialogResult.Yes)
+					.Close<AddressChanged>(DialogResult.OK)
+					.Answer("The patient's information has been updated.", DialogResult.OK)
+					.Do(() => { redAfter = IsRed(form, Demographics); Click(form, "CloseButton"); })
+					.Run(() => Show(2, 1));
+
+				Assert.False(redAfter);
+				Patient mary = new Patient(2);
+				Assert.Equal("J", mary.MiddleName);
+				Assert.Equal("mary.smith@example.com", mary.Email_Address);
+				Assert.NotEqual(new Patient(1).Address, mary.Address);
+				Assert.Equal(new[] { "45 Elm Road", "Springfield", "IL", "62704", "(217) 555-0199" },
+					new[] { mary.Address.Street, mary.Address.City, mary.Address.State, mary.Address.Zip, mary.HomePhone });
+				Assert.Equal("12 Oak Street", new Patient(1).Address.Street);
+				// the appointment's copy of the name and phone, and the audit trail of the name change
+				Rallato.PORep.Treatment.ApptRecord appt = (Rallato.PORep.Treatment.ApptRecord)Rallato.PORep.Treatment.ApptRecord.GetAppointmentsForPatient(2)[0];
+				Assert.Equal(new[] { "Smith, Mary J", "(217) 555-0199" }, new[] { appt.PatientName, appt.Phone });
+				Assert.Contains("Field=\"MiddleName\"", System.IO.File.ReadAllText(System.IO.Path.Combine(data.Folder, "PatientAuditRecord.xml")));
+			}
+		}
 	}
 }
