@@ -3,7 +3,7 @@
  * AddThisPatientInfo fill the Responses list from a Patient record. They add a headofhouse row
  * carrying a party code, a driver's license row for RespPartyAll questions, and whatever
  * PatientQuestion adds for the chosen person. AddResponse takes stored response rows back in: it
- * keeps headofhouse itself, drops state and length rows, and passes every other row to the base
+ * keeps headofhouse itself, drops length rows, and passes every other row to the base
  * class. GetCheckedResponsibleParty reads the code back as a short.
  */
 using System;
@@ -41,8 +41,8 @@ namespace Rallato.Questionnaire
                 {
                     this.Responses.Add(new ResponseData(((eResponsiblePartyResponseTypes)response.ResponseType).ToString(), response.ResponseText, response.ResponseType));
                 }
-                else if (response.ResponseType == (short)ePatientResponseTypes.state || response.ResponseType == (short)ePatientResponseTypes.len)
-                { // do nothing the state and length are only in the response set values if the patient is in an employer question
+                else if (response.ResponseType == (short)ePatientResponseTypes.len)
+                { // do nothing the length is only in the response set values if the patient is in an employer question
                     // which this class cannot be. so no reason to bother genning a message or putting the data into
                     // bad data area
                 }

@@ -122,6 +122,13 @@ namespace Rallato.Tests
 				FormDriver.Call(f, "ultraToolbarsManager1_ToolClick", null, new ToolClickEventArgs(tool));
 		}
 
+		/// <summary>Types <paramref name="value"/> into the answer's field <paramref name="element"/>.</summary>
+		private static void Type(UpdatePatientInfoForm f, string element, string value)
+		{
+			QFlashControl flash = FormDriver.Get<QFlashControl>(f, "responseFlashControl");
+			FormDriver.Get<List<KeyValuePair<XElement, Control>>>(flash, "m_Fields").First(e => e.Key.Name.LocalName == element).Value.Text = value;
+		}
+
 		/// <summary>The first question of the answer (upper) or family-file (lower) control.</summary>
 		private static XElement Shown(UpdatePatientInfoForm f, string control)
 		{
@@ -190,6 +197,57 @@ namespace Rallato.Tests
 				Rallato.PORep.Treatment.ApptRecord appt = (Rallato.PORep.Treatment.ApptRecord)Rallato.PORep.Treatment.ApptRecord.GetAppointmentsForPatient(2)[0];
 				Assert.Equal(new[] { "Smith, Mary J", "(217) 555-0199" }, new[] { appt.PatientName, appt.Phone });
 				Assert.Contains("Field=\"MiddleName\"", System.IO.File.ReadAllText(System.IO.Path.Combine(data.Folder, "PatientAuditRecord.xml")));
+			}
+		}
+	
+		/// <summary>The responsible party row shows the head of house; Update changes his record, or adds the answer as a new family member.</summary>
+		[Fact]
+		public void Update_ChangesTheResponsibleParty_OrAddsANewFamilyMember()
+		{
+			using (TestData data = new TestData())
+			{
+				Family(data);
+				UpdatePatientInfoForm form = null;
+				string shown = null;
+				bool redAfter = true;
+				new FormDriver().On<UpdatePatientInfoForm>(f => { form = f; Select(f, RespParty); })
+					.Do(() =>
+					{
+						shown = (string)Shown(form, "patientFlashControl").Element("license");
+						Tool(form, "Change Family File for Displayed Family Member");
+						Click(form, "UpdateButton");
+					})
+					.Answer("update the information for the patient's head-of-house", DialogResult.Yes)
+					.Answer("has been updated", DialogResult.OK)
+					.Do(() => { redAfter = IsRed(form, RespParty); Click(form, "CloseButton"); })
+					.Run(() => Show(2, 1));
+
+				Assert.Equal("D1234567", shown);
+				Assert.False(redAfter);
+				Patient john = new Patient(1);
+				Assert.Equal(new[] { "D7654321", "john.smith@example.com", "John" }, new[] { john.DriversLicense, john.Email_Address, john.FirstName });
+			}
+			using (TestData data = new TestData())
+			{
+				Family(data);
+				UpdatePatientInfoForm form = null;
+				new FormDriver().On<UpdatePatientInfoForm>(f => { form = f; Select(f, RespParty); })
+					.Do(() =>
+					{
+						Type(form, "first", "Jane");
+						Type(form, "ssn", "999887777");
+						Tool(form, "Add New Family Member to Patient's Family");
+						Click(form, "UpdateButton");
+					})
+					.Answer("add a new family member", DialogResult.Yes)
+					.Answer("has been updated", DialogResult.OK)
+					.Do(() => Click(form, "CloseButton"))
+					.Run(() => Show(2, 1));
+
+				Patient jane = new Patient(5);
+				Assert.Equal(new[] { "Jane", "Smith", "999887777", "D7654321", "12 Oak Street" }, new[] { jane.FirstName, jane.LastName, jane.SSN, jane.DriversLicense, jane.Address.Street });
+				Assert.Equal(1, jane.GuarantorId);
+				Assert.Equal("John", new Patient(1).FirstName);
 			}
 		}
 	}
