@@ -250,5 +250,38 @@ namespace Rallato.Tests
 				Assert.Equal("John", new Patient(1).FirstName);
 			}
 		}
+	
+		/// <summary>Employer row: an existing employer picked for Mary, then a new one written for the head of house.</summary>
+		[Fact]
+		public void Update_AssignsAPickedEmployerToThePatient_AndANewOneToTheHeadOfHouse()
+		{
+			using (TestData data = new TestData())
+			{
+				Family(data);
+				UpdatePatientInfoForm form = null;
+				new FormDriver().On<UpdatePatientInfoForm>(f => { form = f; Select(f, EmployerRow); })
+					.Do(() => Tool(form, "Select Employer..."))
+					.On("Select Employer", f => f.DialogResult = DialogResult.OK)
+					.Do(() => Click(form, "UpdateButton"))
+					.Answer("The selected Employer will be the employer for\nthe patient", DialogResult.Yes)
+					.Answer("has been updated", DialogResult.OK)
+					.Do(() =>
+					{
+						Type(form, "headofhouse", "2");
+						Type(form, "name", "Initech");
+						Tool(form, "Create New Employer");
+						Click(form, "UpdateButton");
+					})
+					.Answer("for\nthe patients head-of-house", DialogResult.Yes)
+					.Answer("has been updated", DialogResult.OK)
+					.Do(() => Click(form, "CloseButton"))
+					.Run(() => Show(2, 1));
+
+				Assert.Equal("Globex Inc", new Patient(2).PatientEmployer.Name);
+				Employer initech = new Patient(1).PatientEmployer;
+				Assert.Equal(new[] { "Initech", "9 Tower Road", "Shelbyville" }, new[] { initech.Name, initech.Street, initech.City });
+				Assert.Equal(4, System.Xml.Linq.XDocument.Load(System.IO.Path.Combine(data.Folder, "EmployerRecord.xml")).Root.Elements().Count());
+			}
+		}
 	}
 }
