@@ -283,5 +283,57 @@ namespace Rallato.Tests
 				Assert.Equal(4, System.Xml.Linq.XDocument.Load(System.IO.Path.Combine(data.Folder, "EmployerRecord.xml")).Root.Elements().Count());
 			}
 		}
+	
+		/// <summary>
+		/// Full insurance row: the subscriber, the ID number and the changed plan, added as a new plan with a
+		/// copy of the coverage table; then the brief row assigns a plan picked by name.
+		/// </summary>
+		[Fact]
+		public void Update_WritesTheSubscriberAndAChangedPlanAsNew_ThenAssignsAPickedPlan()
+		{
+			using (TestData data = new TestData())
+			{
+				Family(data);
+				UpdatePatientInfoForm form = null;
+				int carrierAfterFull = 0;
+				new FormDriver().On<UpdatePatientInfoForm>(f => { form = f; Select(f, Insurance); })
+					.Do(() =>
+					{
+						Type(form, "first", "Johnny");
+						Tool(form, "Change Family File Subscriber Info");
+						Tool(form, "Change Family File Insurance Plan");
+						Click(form, "UpdateButton");
+					})
+					.Answer("You will be given additional options to add a new insurance plan", DialogResult.Yes)
+					.On<Rallato.Common.POAssist.InsurancePlanChangeForm>(f =>
+					{
+						((RadioButton)f.Controls["AddNew"]).Checked = true;
+						f.DialogResult = DialogResult.OK;
+					})
+					.Answer("has been updated", DialogResult.OK)
+					.Do(() =>
+					{
+						carrierAfterFull = new Patient(2).PrimaryDentalInsurance.CarrierId;
+						Select(form, InsuranceBrief);
+						Tool(form, "Select Insurance Plan...");
+					})
+					.On("Select Dental Insurance Plan", f => f.DialogResult = DialogResult.OK)
+					.Do(() => Click(form, "UpdateButton"))
+					.Answer("The selected insurance plan that is displayed will be used", DialogResult.Yes)
+					.Answer("has been updated", DialogResult.OK)
+					.Do(() => Click(form, "CloseButton"))
+					.Run(() => Show(2, 1));
+
+				Patient mary = new Patient(2);
+				Assert.Equal(new[] { "Johnny", "DD-9999" }, new[] { mary.PrimaryDentalInsuranceSubscriber.FirstName, mary.PrimaryDentalInsuranceIDNum });
+				Rallato.PORep.Insurance.CarrierRecord added = new Rallato.PORep.Insurance.CarrierRecord(carrierAfterFull);
+				Assert.Equal(new object[] { 3, "Delta Dental", "G-101", 3 }, new object[] { added.CarrierId, added.CompanyName, added.GroupNum, added.InsuranceTableId });
+				Assert.Equal("G-100", new Rallato.PORep.Insurance.CarrierRecord(1).GroupNum);
+				Assert.Equal(new[] { "D1110", "D2740" }, Rallato.PORep.Misc.Guestimate.InsTab2Record.LoadInsTab2ByInsTabId(null, 3)
+					.Cast<Rallato.PORep.Misc.Guestimate.InsTab2Record>().Select(r => r.ProcCode));
+				Assert.Equal(2, Rallato.PORep.Misc.Guestimate.InsTab2Record.LoadInsTab2ByInsTabId(null, 1).Count);
+				Assert.Equal("Guardian Dental", mary.PrimaryDentalInsurance.CompanyName);
+			}
+		}
 	}
 }
