@@ -335,5 +335,41 @@ namespace Rallato.Tests
 				Assert.Equal("Guardian Dental", mary.PrimaryDentalInsurance.CompanyName);
 			}
 		}
+	
+		/// <summary>Referral row: referred by a patient picked in the family file, by a doctor picked by name, and by a new referral source.</summary>
+		[Fact]
+		public void Update_CreatesReferralActs_ForAPatientADoctorAndANewReferralSource()
+		{
+			using (TestData data = new TestData())
+			{
+				Family(data);
+				UpdatePatientInfoForm form = null;
+				Func<string, Action<Form>> pick = search => f => { f.Controls["Search"].Text = search; f.DialogResult = DialogResult.OK; };
+				new FormDriver().On<UpdatePatientInfoForm>(f => { form = f; Select(f, Referral); })
+					.Do(() => Tool(form, "Select Referred By..."))
+					.Close<Rallato.Common.Referral.SelectReferralByTypeForm>(DialogResult.OK)
+					.On("Select Patient", pick("Parker"))
+					.Do(() => Click(form, "UpdateButton"))
+					.Answer("The selected Referred By will be added", DialogResult.Yes)
+					.Answer("has been updated", DialogResult.OK)
+					.Do(() => Tool(form, "Select Referred By..."))
+					.On<Rallato.Common.Referral.SelectReferralByTypeForm>(f => { ((RadioButton)f.Controls["DoctorOther"]).Checked = true; f.DialogResult = DialogResult.OK; })
+					.On("Select Referral", pick("Lee"))
+					.Do(() => Click(form, "UpdateButton"))
+					.Answer("The selected Referred By will be added", DialogResult.Yes)
+					.Answer("has been updated", DialogResult.OK)
+					.Do(() => { Tool(form, "Create New Referred By for Patient"); Click(form, "UpdateButton"); })
+					.Answer("create a new referral", DialogResult.Yes)
+					.Answer("has been updated", DialogResult.OK)
+					.Do(() => Click(form, "CloseButton"))
+					.Run(() => Show(2, 1));
+
+				Assert.Equal(new[] { "2:1 2020-01-10", "1:4 2024-03-01", "2:2 2024-03-01", "2:4 2024-03-01" }, Rallato.PORep.Referral.ReferralActsRec.LoadByPatient(2)
+					.Cast<Rallato.PORep.Referral.ReferralActsRec>().OrderBy(a => a.RefActId).Select(a => a.ReferralType + ":" + a.SourceId + " " + a.RefActDate.ToString("yyyy-MM-dd")));
+				// the referring patient's referral entry, and the new source named as typed
+				Assert.Equal(new[] { "0 Jones", "0 Lee", "4 Parker", "0 Peter Parker" }, Rallato.PORep.Referral.ReferralRecord.LoadAll()
+					.Cast<Rallato.PORep.Referral.ReferralRecord>().OrderBy(r => r.ReferralId).Select(r => r.PatientId + " " + r.LastName));
+			}
+		}
 	}
 }
