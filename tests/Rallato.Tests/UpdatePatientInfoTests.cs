@@ -26,7 +26,7 @@ namespace Rallato.Tests
 		/// <summary>Rows of the dialog's list, in list order.</summary>
 		private const int Demographics = 0, Alerts = 1, Referral = 2, RespParty = 3, EmployerRow = 4, Insurance = 5, InsuranceBrief = 6, Note = 7;
 
-		/// <summary>The family, its records and Mary's answers (response set 1, form 1); response set 2 is an old form whose alert list lacks Diabetes.</summary>
+		/// <summary>The family, its records and Mary's answers (response set 1, form 1); response set 2 is an old form whose alert list still has a deleted alert.</summary>
 		private static void Family(TestData d, string referral = "Peter Parker")
 		{
 			d.Table("PatientRecord",
@@ -53,7 +53,7 @@ namespace Rallato.Tests
 				"QuestionUniqueID='3' QuestionType='27'", "QuestionUniqueID='4' QuestionType='28'", "QuestionUniqueID='5' QuestionType='31'",
 				"QuestionUniqueID='6' QuestionType='32'", "QuestionUniqueID='7' QuestionType='33'",
 				"QuestionUniqueID='8' QuestionType='7' QuestionText='Anything else we should know?' isUsedToUpdatePatientInfo='true'",
-				"QuestionUniqueID='9' QuestionType='26' DefaultResponseText='Asthma[1]&#xD;&#xA;Latex[2]'");
+				"QuestionUniqueID='9' QuestionType='26' DefaultResponseText='Asthma[1]&#xD;&#xA;Hepatitis[4]&#xD;&#xA;Latex[2]'");
 			d.Table("QFormQuestionLinkRecord", Enumerable.Range(1, 9).Select(q =>
 				string.Format("LinkUniqueID='{0}' FormUniqueID='{1}' QuestionUniqueID='{0}' QuestionOrder='{2}'", q, q < 9 ? 1 : 2, q < 9 ? q - 1 : 0)).ToArray());
 			d.Table("QResponseSetRecord", "ResponseSetUniqueID='1' FormUniqueID='1' PatientID='2' ResponseDate='2024-03-01T00:00:00' ModifiedDate='2024-03-02T00:00:00'",
@@ -369,6 +369,33 @@ namespace Rallato.Tests
 				// the referring patient's referral entry, and the new source named as typed
 				Assert.Equal(new[] { "0 Jones", "0 Lee", "4 Parker", "0 Peter Parker" }, Rallato.PORep.Referral.ReferralRecord.LoadAll()
 					.Cast<Rallato.PORep.Referral.ReferralRecord>().OrderBy(r => r.ReferralId).Select(r => r.PatientId + " " + r.LastName));
+			}
+		}
+	
+		/// <summary>The answered alerts replace Mary's; an old form whose alert list differs from the definitions is refused with a warning.</summary>
+		[Fact]
+		public void Update_WritesMedicalAlerts_OnlyWhenTheFormsAlertListMatchesTheDefinitions()
+		{
+			using (TestData data = new TestData())
+			{
+				Family(data);
+				UpdatePatientInfoForm form = null;
+				bool redAfter = true;
+				new FormDriver().On<UpdatePatientInfoForm>(f => { form = f; Select(f, Alerts); Click(f, "UpdateButton"); })
+					.Answer("The patient's medical alerts will be updated", DialogResult.Yes)
+					.Answer("has been updated", DialogResult.OK)
+					.Do(() => { redAfter = IsRed(form, Alerts); Click(form, "CloseButton"); })
+					.Run(() => Show(2, 1));
+				Assert.False(redAfter);
+				Assert.Equal(new[] { 1, 3 }, new Patient(2).MedicalAlertIDList);
+
+				int rows = 0;
+				new FormDriver().On<UpdatePatientInfoForm>(f => { form = f; rows = List(f).Items.Count; Click(f, "UpdateButton"); })
+					.Answer("have been changed from Definitions in the Office Manager", DialogResult.OK)
+					.Do(() => Click(form, "CloseButton"))
+					.Run(() => Show(2, 2));
+				Assert.Equal(1, rows);
+				Assert.Equal(new[] { 1, 3 }, new Patient(2).MedicalAlertIDList);
 			}
 		}
 	}
