@@ -307,6 +307,10 @@ namespace Rallato.POAssist
 					m_Record.Save();
 					return new DBOpResult(EDBResult.Insert);
 				}
+				// the notes are the note writer's (RallatoUtils), which may have added to them since the patient was read
+				PatientRecord stored = new PatientRecord(m_Record.PatientId);
+				m_Record.PatientNote = stored.PatientNote;
+				m_Record.GuarantorNote = stored.GuarantorNote;
 				return new DBOpResult(m_Record.Update() ? EDBResult.Updated : EDBResult.SqlObSoleteConcurrencyConflict);
 			}
 			finally

@@ -398,5 +398,43 @@ namespace Rallato.Tests
 				Assert.Equal(new[] { 1, 3 }, new Patient(2).MedicalAlertIDList);
 			}
 		}
+	
+		/// <summary>
+		/// The note row's answer goes to Mary's note, the guarantor's account note, a patient and a family alert
+		/// and a clinical note; a later update of Mary keeps the notes.
+		/// </summary>
+		[Fact]
+		public void NoteOptions_AppendTheAnswerToNotesAndAlerts_AndAnUpdateKeepsTheNotes()
+		{
+			using (TestData data = new TestData())
+			{
+				Family(data);
+				UpdatePatientInfoForm form = null;
+				new FormDriver().On<UpdatePatientInfoForm>(f =>
+					{
+						form = f;
+						Select(f, Note);
+						foreach (string tool in new[] { "Add to Patient Note", "Add to Guarantor Account Note", "Create Patient Alert", "Create Family Alert" })
+							Tool(f, tool);
+						Tool(f, "Create a Clinical Note");
+					})
+					.On<Rallato.Controls.ClinicalNotes.Helper_Forms.CreateSingleNoteForm>(f => f.DialogResult = DialogResult.OK)
+					.Do(() => { Select(form, Demographics); Click(form, "UpdateButton"); })
+					.Answer("will be used to update", DialogResult.Yes)
+					.Close<AddressChanged>(DialogResult.OK)
+					.Answer("has been updated", DialogResult.OK)
+					.Do(() => Click(form, "CloseButton"))
+					.Run(() => Show(2, 1));
+
+				const string text = "Anything else we should know?\r\nPrefers morning appointments";
+				Assert.Equal(text, new Rallato.PORep.FamilyFile.PatientRecord(2).PatientNote);
+				Assert.Equal(text, new Rallato.PORep.FamilyFile.PatientRecord(1).GuarantorNote);
+				Assert.Equal("J", new Patient(2).MiddleName);
+				Assert.Equal(new[] { "2 1 Anything else ", "0 1 Anything else " }, Rallato.PORep.FamilyFile.PatientAlertsRecord.LoadByPatId(2)
+					.Cast<Rallato.PORep.FamilyFile.PatientAlertsRecord>().Concat(Rallato.PORep.FamilyFile.PatientAlertsRecord.LoadByGuarId(1)
+					.Cast<Rallato.PORep.FamilyFile.PatientAlertsRecord>()).Select(a => a.PatientId + " " + a.GuarantorId + " " + a.Description));
+				Assert.Contains("Text=\"" + text.Replace("\r\n", "&#xD;&#xA;") + "\"", System.IO.File.ReadAllText(System.IO.Path.Combine(data.Folder, "ClinicalNoteRecord.xml")));
+			}
+		}
 	}
 }
