@@ -436,5 +436,39 @@ namespace Rallato.Tests
 				Assert.Contains("Text=\"" + text.Replace("\r\n", "&#xD;&#xA;") + "\"", System.IO.File.ReadAllText(System.IO.Path.Combine(data.Folder, "ClinicalNoteRecord.xml")));
 			}
 		}
+	
+		/// <summary>Closing over an unused edit asks first (No keeps the dialog open); the Mark Responses as Updated check is saved on close.</summary>
+		[Fact]
+		public void Close_AsksAboutUnusedEdits_AndSavesMarkResponsesAsUpdated()
+		{
+			using (TestData data = new TestData())
+			{
+				Family(data);
+				UpdatePatientInfoForm form = null;
+				bool preset = true, openAfterNo = false;
+				new FormDriver().On<UpdatePatientInfoForm>(f =>
+					{
+						form = f;
+						preset = FormDriver.Get<CheckBox>(f, "MarkResponsesAsUpdatedCheckEditor").Checked;
+						Type(f, "last", "Smyth");
+						Click(f, "CloseButton");
+					})
+					.Answer("If you continue, the changes will be lost", DialogResult.No)
+					.Do(() =>
+					{
+						openAfterNo = form.Visible;
+						FormDriver.Get<CheckBox>(form, "MarkResponsesAsUpdatedCheckEditor").Checked = true;
+						Click(form, "CloseButton");
+					})
+					.Answer("If you continue, the changes will be lost", DialogResult.Yes)
+					.Run(() => Show(2, 1));
+
+				Assert.False(preset);
+				Assert.True(openAfterNo);
+				Assert.True(new QResponseSetRecord(1).PatientInfoHasUpdated);
+				Assert.Equal("Smith", new Patient(2).LastName);
+				Assert.False(System.IO.File.Exists(System.IO.Path.Combine(data.Folder, "QResponseSetRecord_1.lck")));
+			}
+		}
 	}
 }
