@@ -94,9 +94,18 @@ namespace Rallato.Tests
 				{
 					if (DateTime.Now > end || Error != null)
 					{
-						timer.Stop();
+						// closes the topmost open form, one a tick, until the dialog has returned; a
+						// message box is answered Yes, as a "lose the changes?" prompt would otherwise
+						// keep the dialog open. Posted, as closing may open another modal prompt.
 						if (Error == null) Error = new TimeoutException("steps left: " + m_Steps.Count);
-						foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.DialogResult = DialogResult.Cancel;
+						if (posted) return;
+						posted = true;
+						poster.BeginInvoke((MethodInvoker)delegate
+						{
+							posted = false;
+							Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+							if (top != null) top.DialogResult = top.GetType().Name == "MessageBoxForm" ? DialogResult.Yes : DialogResult.Cancel;
+						});
 						return;
 					}
 					if (m_Steps.Count == 0 || posted) return;

@@ -470,5 +470,37 @@ namespace Rallato.Tests
 				Assert.False(System.IO.File.Exists(System.IO.Path.Combine(data.Folder, "QResponseSetRecord_1.lck")));
 			}
 		}
+	
+		/// <summary>Nothing is written when another patient has the SSN typed, or when another workstation has the record open.</summary>
+		[Fact]
+		public void Update_IsRefused_ForAnotherPatientsSSN_AndForARecordOpenElsewhere()
+		{
+			using (TestData data = new TestData())
+			{
+				Family(data);
+				Rallato.PORep.FamilyFile.PatientRecord johnOpenElsewhere = new Rallato.PORep.FamilyFile.PatientRecord(1);
+				UpdatePatientInfoForm form = null;
+				new FormDriver().On<UpdatePatientInfoForm>(f => { form = f; Type(f, "ssn", "111223333"); Click(f, "UpdateButton"); })
+					.Answer("will be used to update", DialogResult.Yes)
+					.Close<AddressChanged>(DialogResult.OK)
+					.Answer("another patient has the same SS#", DialogResult.OK)
+					.Do(() => Select(form, RespParty))
+					.Answer("If you continue, the changes will be lost", DialogResult.Yes)
+					.Do(() =>
+					{
+						Assert.True(johnOpenElsewhere.BeginEdit());
+						Tool(form, "Change Family File for Displayed Family Member");
+						Click(form, "UpdateButton");
+					})
+					.Answer("head-of-house", DialogResult.Yes)
+					.Answer("being updated at another workstation", DialogResult.OK)
+					.Do(() => Click(form, "CloseButton"))
+					.Run(() => Show(2, 1));
+				johnOpenElsewhere.CancelEdit();
+
+				Assert.Equal(new[] { "222334444", "12 Oak Street" }, new[] { new Patient(2).SSN, new Patient(2).Address.Street });
+				Assert.Equal("D1234567", new Patient(1).DriversLicense);
+			}
+		}
 	}
 }
