@@ -22,6 +22,7 @@ namespace Start
 				{ "import-questionnaire", ImportQuestionnaire },
 				{ "update-medical-alert-questions", UpdateMedicalAlertQuestions },
 				{ "daily-huddle", DailyHuddle },
+				{ "update-patient-info", UpdatePatientInfo },
 			};
 
 		[STAThread]
@@ -91,6 +92,28 @@ namespace Start
 		{
 			DateTime date = args.Length > 0 ? DateTime.ParseExact(args[0], "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) : DateTime.Today;
 			return RptDailyHuddle.DailyHuddleReport.Run(date) ? 0 : 1;
+		}
+
+		/// <summary>update-patient-info PATIENT_ID RESPONSE_SET_ID: opens the patient for edit and shows the stored answers against the family file.</summary>
+		private static int UpdatePatientInfo(string user, string[] args)
+		{
+			int patientId, responseSetId;
+			if (args.Length < 2 || !int.TryParse(args[0], out patientId) || !int.TryParse(args[1], out responseSetId))
+			{
+				Console.Error.WriteLine("usage: Start.exe update-patient-info PATIENT_ID RESPONSE_SET_ID");
+				return 2;
+			}
+			Rallato.POAssist.Patient patient = new Rallato.POAssist.Patient(patientId);
+			Rallato.PORep.Questionaire.QResponseSetRecord responseSet = new Rallato.PORep.Questionaire.QResponseSetRecord(responseSetId);
+			if (!patient.IsValid || responseSet.ResponseSetUniqueID == 0)
+			{
+				Console.Error.WriteLine(!patient.IsValid ? "no patient " + patientId : "no response set " + responseSetId);
+				return 1;
+			}
+			// Held by another workstation, the patient stays readable; its writes then report the conflict.
+			patient.BeginEdit();
+			Rallato.Questionnaire.UpdatePatientInfoForm.ShowUpdatePatientInfoForm(patient, responseSet);
+			return 0;
 		}
 	}
 }

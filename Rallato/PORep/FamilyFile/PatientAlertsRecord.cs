@@ -14,6 +14,7 @@ namespace Rallato.PORep.FamilyFile
 		public int PatientId { get; set; }
 		public int GuarantorId { get; set; }
 		public string Description { get; set; } = "";
+		public string Note { get; set; } = "";
 
 		/// <summary>The family alerts filed under the guarantor.</summary>
 		public static EntityCollection LoadByGuarId(int guarantorId)

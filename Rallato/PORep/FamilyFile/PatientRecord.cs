@@ -3,7 +3,8 @@
  * own PatientId); the home address is an AddressRecord, the employer an EmployerRecord. Each of the
  * four insurance slots (primary/secondary dental, primary/secondary medical) holds the insured
  * subscriber's PatientId (0 = no coverage), the carrier, the policy ID number and the patient's
- * relationship code to the subscriber. MedicalAlertMask: bit n set = alert DefId n+1.
+ * relationship code to the subscriber. MedicalAlertMask: bit n set = alert DefId n+1. PatientNote and
+ * GuarantorNote are the patient's note and, on the guarantor's row, the family's account note.
  */
 using System;
 using Rallato.Persist;
