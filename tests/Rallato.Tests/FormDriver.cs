@@ -3,7 +3,8 @@
  * the newest open window is of the named type, then acts on it (clicks, types, reads). Under
  * xvfb there is no window manager, so the driver also marks that window active as a window
  * manager would (Form.ActiveForm reads the mark). A window left open, a step that
- * never came or an exception in an event handler fails the run.
+ * never came or an exception in an event handler fails the run; the windows still open are then
+ * closed one a tick, so a test never hangs.
  */
 using System;
 using System.Collections.Generic;
@@ -85,7 +86,13 @@ namespace Rallato.Tests
 				else if (m_Failure != null || DateTime.Now > deadline)
 				{
 					if (m_Failure == null) Fail(m_Steps.Count > 0 ? "no " + m_Steps.Peek().Key + " window came; open: " + Open() : "window left open: " + Open());
-					foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close();
+					// the newest window first, under a new timer, as closing may open a prompt; a message box
+					// is answered Yes, as a "lose the changes?" prompt would otherwise keep its window open
+					timer.Dispose();
+					Arm();
+					Form last = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+					if (last != null && last.GetType().Name == "MessageBoxForm") last.DialogResult = DialogResult.Yes;
+					else if (last != null) last.Close();
 				}
 			};
 			timer.Start();
@@ -102,7 +109,7 @@ namespace Rallato.Tests
 		}
 
 		/// <summary>The window's title and, for a message box, its message.</summary>
-		public static string Text(Form f)
+		private static string Text(Form f)
 		{
 			FieldInfo msg = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 			return f.Text + " " + (msg != null ? msg.GetValue(f) : "");
@@ -120,6 +127,12 @@ namespace Rallato.Tests
 		public static void Click(Form form, string button)
 		{
 			Field<Button>(form, button).PerformClick();
+		}
+
+		/// <summary>Calls a (private) method of <paramref name="target"/>.</summary>
+		public static void Call(object target, string method, params object[] args)
+		{
+			target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
 		}
 
 		/// <summary>Raises a control's Click as a mouse click would (check boxes toggle, list boxes report it).</summary>

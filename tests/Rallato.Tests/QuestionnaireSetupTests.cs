@@ -206,9 +206,9 @@ namespace Rallato.Tests
 					FormDriver.Click(f, "MoveUpButton");
 					// drag row 0 onto row 2
 					Rectangle from = grid.GetRowDisplayRectangle(0, false), to = grid.GetRowDisplayRectangle(2, false);
-					Invoke(f, "QuestionsGrid_MouseDown", grid, new MouseEventArgs(MouseButtons.Left, 1, from.X + 20, from.Y + 5, 0));
+					FormDriver.Call(f, "QuestionsGrid_MouseDown", grid, new MouseEventArgs(MouseButtons.Left, 1, from.X + 20, from.Y + 5, 0));
 					Point drop = grid.PointToScreen(new Point(to.X + 20, to.Y + 5));
-					Invoke(f, "QuestionsGrid_DragDrop", grid, new DragEventArgs(new DataObject(grid.Rows[0]), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
+					FormDriver.Call(f, "QuestionsGrid_DragDrop", grid, new DragEventArgs(new DataObject(grid.Rows[0]), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
 					FormDriver.Field<TextBox>(f, "FormNameTextBox").Text = "Health";
 					FormDriver.Field<ComboBox>(f, "FormCategoryComboBox").Text = "Adult";
 					FormDriver.Field<CheckBox>(f, "PatientCheckBox").Checked = true;
@@ -237,11 +237,6 @@ namespace Rallato.Tests
 		private static IEnumerable<XElement> Table(TestData data, string table)
 		{
 			return XDocument.Load(Path.Combine(data.Folder, table + ".xml")).Root.Elements("Row");
-		}
-
-		private static void Invoke(object target, string method, params object[] args)
-		{
-			target.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(target, args);
 		}
 
 		[Fact]

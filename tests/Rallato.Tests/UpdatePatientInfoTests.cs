@@ -2,7 +2,7 @@
  * Tests of the Update Patient Info dialog (004) as Start.exe opens it: a family (head of house John,
  * his wife Mary who answered the questionnaire, their son Tom) with an employer, dental insurance,
  * a referral and medical alerts, and Mary's answers, which differ from the family file. Each test
- * drives the dialog through its own list, options and Update button (DialogDriver) and reads back
+ * drives the dialog through its own list, options and Update button (FormDriver) and reads back
  * what was written to the data folder.
  */
 using System;
@@ -25,6 +25,9 @@ namespace Rallato.Tests
 	{
 		/// <summary>Rows of the dialog's list, in list order.</summary>
 		private const int Demographics = 0, Alerts = 1, Referral = 2, RespParty = 3, EmployerRow = 4, Insurance = 5, InsuranceBrief = 6, Note = 7;
+
+		/// <summary>The dialog's type name, for the driver's steps on it.</summary>
+		private const string Dialog = nameof(UpdatePatientInfoForm);
 
 		/// <summary>The family, its records and Mary's answers (response set 1, form 1); response set 2 is an old form whose alert list still has a deleted alert.</summary>
 		private static void Family(TestData d, string referral = "Peter Parker")
@@ -92,47 +95,42 @@ namespace Rallato.Tests
 			return UpdatePatientInfoForm.ShowUpdatePatientInfoForm(patient, new QResponseSetRecord(responseSetId));
 		}
 
-		private static UltraListView List(UpdatePatientInfoForm f)
+		private static UltraListView List(Form f)
 		{
-			return DialogDriver.Get<UltraListView>(f, "ultraListView1");
+			return FormDriver.Field<UltraListView>(f, "ultraListView1");
 		}
 
-		private static void Select(UpdatePatientInfoForm f, int row)
+		private static void Select(Form f, int row)
 		{
 			List(f).SelectedItems.Add(List(f).Items[row]);
 		}
 
-		private static bool IsRed(UpdatePatientInfoForm f, int row)
+		private static bool IsRed(Form f, int row)
 		{
 			return List(f).Items[row].Appearance.ForeColor == Color.Red;
 		}
 
-		private static void Click(UpdatePatientInfoForm f, string button)
-		{
-			DialogDriver.Get<Button>(f, button).PerformClick();
-		}
-
 		/// <summary>Clicks a menu tool of the Options button: a state button is checked, any other tool clicked.</summary>
-		private static void Tool(UpdatePatientInfoForm f, string key)
+		private static void Tool(Form f, string key)
 		{
-			ToolBase tool = DialogDriver.Get<UltraToolbarsManager>(f, "ultraToolbarsManager1").Tools[key];
+			ToolBase tool = FormDriver.Field<UltraToolbarsManager>(f, "ultraToolbarsManager1").Tools[key];
 			if (tool is StateButtonTool)
 				((StateButtonTool)tool).Checked = true;
 			else
-				DialogDriver.Call(f, "ultraToolbarsManager1_ToolClick", null, new ToolClickEventArgs(tool));
+				FormDriver.Call(f, "ultraToolbarsManager1_ToolClick", null, new ToolClickEventArgs(tool));
 		}
 
 		/// <summary>Types <paramref name="value"/> into the answer's field <paramref name="element"/>.</summary>
-		private static void Type(UpdatePatientInfoForm f, string element, string value)
+		private static void Type(Form f, string element, string value)
 		{
-			QFlashControl flash = DialogDriver.Get<QFlashControl>(f, "responseFlashControl");
-			DialogDriver.Get<List<KeyValuePair<XElement, Control>>>(flash, "m_Fields").First(e => e.Key.Name.LocalName == element).Value.Text = value;
+			QFlashControl flash = FormDriver.Field<QFlashControl>(f, "responseFlashControl");
+			FormDriver.Field<List<KeyValuePair<XElement, Control>>>(flash, "m_Fields").First(e => e.Key.Name.LocalName == element).Value.Text = value;
 		}
 
 		/// <summary>The first question of the answer (upper) or family-file (lower) control.</summary>
-		private static XElement Shown(UpdatePatientInfoForm f, string control)
+		private static XElement Shown(Form f, string control)
 		{
-			QFlashControl flash = DialogDriver.Get<QFlashControl>(f, control);
+			QFlashControl flash = FormDriver.Field<QFlashControl>(f, control);
 			flash.ProcessXml();
 			return XDocument.Parse(flash.GetResponseXml()).Root.Element("Questions").Elements().First();
 		}
@@ -145,13 +143,13 @@ namespace Rallato.Tests
 				Family(data, "Dr. Jones, Alan");
 				List<string> rows = null;
 				string answer = null, family = null;
-				new DialogDriver().On<UpdatePatientInfoForm>(f =>
+				new FormDriver().On(Dialog, f =>
 				{
 					rows = List(f).Items.Select(i => i.Text + (IsRed(f, i.Index) ? ": red" : ": blue")).ToList();
 					Select(f, Demographics);
 					answer = (string)Shown(f, "responseFlashControl").Element("street1");
 					family = (string)Shown(f, "patientFlashControl").Element("street1");
-				}).Do(() => Click(DialogDriver.Open<UpdatePatientInfoForm>(), "CloseButton")).Run(() => Show(2, 1));
+				}).On(Dialog, f => FormDriver.Click(f, "CloseButton")).Run(() => Show(2, 1));
 
 				Assert.Equal(new[] { "PI-Patient Demographics, All: red", "PI-Medical Alerts: red", "PI-Referral Name: blue",
 					"PI-Spouse/Responsible Party, All: red", "PI-Employment Info: red", "PI-Primary Dental Insurance: red",
@@ -163,7 +161,7 @@ namespace Rallato.Tests
 				QResponseSetRecord other = new QResponseSetRecord(1);
 				Assert.True(other.BeginEdit());
 				DialogResult result = DialogResult.None;
-				new DialogDriver().Answer("being edited on another workstation", DialogResult.Cancel).Run(() => result = Show(2, 1));
+				new FormDriver().Answer("Cancel", "being edited on another workstation").Run(() => result = Show(2, 1));
 				Assert.Equal(DialogResult.Cancel, result);
 				other.CancelEdit();
 			}
@@ -177,12 +175,11 @@ namespace Rallato.Tests
 			{
 				Family(data);
 				bool redAfter = true;
-				UpdatePatientInfoForm form = null;
-				new DialogDriver().On<UpdatePatientInfoForm>(f => { form = f; Click(f, "UpdateButton"); })
-					.Answer("will be used to update\nthe patient's information", DialogResult.Yes)
-					.Close<AddressChanged>(DialogResult.OK)
-					.Answer("The patient's information has been updated.", DialogResult.OK)
-					.Do(() => { redAfter = IsRed(form, Demographics); Click(form, "CloseButton"); })
+				new FormDriver().On(Dialog, f => { FormDriver.Click(f, "UpdateButton"); })
+					.Answer("Yes", "will be used to update\nthe patient's information")
+					.On("AddressChanged", f => f.DialogResult = DialogResult.OK)
+					.Answer("OK", "The patient's information has been updated.")
+					.On(Dialog, f => { redAfter = IsRed(f, Demographics); FormDriver.Click(f, "CloseButton"); })
 					.Run(() => Show(2, 1));
 
 				Assert.False(redAfter);
@@ -207,19 +204,18 @@ namespace Rallato.Tests
 			using (TestData data = new TestData())
 			{
 				Family(data);
-				UpdatePatientInfoForm form = null;
 				string shown = null;
 				bool redAfter = true;
-				new DialogDriver().On<UpdatePatientInfoForm>(f => { form = f; Select(f, RespParty); })
-					.Do(() =>
+				new FormDriver().On(Dialog, f => { Select(f, RespParty); })
+					.On(Dialog, f =>
 					{
-						shown = (string)Shown(form, "patientFlashControl").Element("license");
-						Tool(form, "Change Family File for Displayed Family Member");
-						Click(form, "UpdateButton");
+						shown = (string)Shown(f, "patientFlashControl").Element("license");
+						Tool(f, "Change Family File for Displayed Family Member");
+						FormDriver.Click(f, "UpdateButton");
 					})
-					.Answer("update the information for the patient's head-of-house", DialogResult.Yes)
-					.Answer("has been updated", DialogResult.OK)
-					.Do(() => { redAfter = IsRed(form, RespParty); Click(form, "CloseButton"); })
+					.Answer("Yes", "update the information for the patient's head-of-house")
+					.Answer("OK", "has been updated")
+					.On(Dialog, f => { redAfter = IsRed(f, RespParty); FormDriver.Click(f, "CloseButton"); })
 					.Run(() => Show(2, 1));
 
 				Assert.Equal("D1234567", shown);
@@ -230,18 +226,17 @@ namespace Rallato.Tests
 			using (TestData data = new TestData())
 			{
 				Family(data);
-				UpdatePatientInfoForm form = null;
-				new DialogDriver().On<UpdatePatientInfoForm>(f => { form = f; Select(f, RespParty); })
-					.Do(() =>
+				new FormDriver().On(Dialog, f => { Select(f, RespParty); })
+					.On(Dialog, f =>
 					{
-						Type(form, "first", "Jane");
-						Type(form, "ssn", "999887777");
-						Tool(form, "Add New Family Member to Patient's Family");
-						Click(form, "UpdateButton");
+						Type(f, "first", "Jane");
+						Type(f, "ssn", "999887777");
+						Tool(f, "Add New Family Member to Patient's Family");
+						FormDriver.Click(f, "UpdateButton");
 					})
-					.Answer("add a new family member", DialogResult.Yes)
-					.Answer("has been updated", DialogResult.OK)
-					.Do(() => Click(form, "CloseButton"))
+					.Answer("Yes", "add a new family member")
+					.Answer("OK", "has been updated")
+					.On(Dialog, f => FormDriver.Click(f, "CloseButton"))
 					.Run(() => Show(2, 1));
 
 				Patient jane = new Patient(5);
@@ -258,23 +253,22 @@ namespace Rallato.Tests
 			using (TestData data = new TestData())
 			{
 				Family(data);
-				UpdatePatientInfoForm form = null;
-				new DialogDriver().On<UpdatePatientInfoForm>(f => { form = f; Select(f, EmployerRow); })
-					.Do(() => Tool(form, "Select Employer..."))
-					.On("Select Employer", f => f.DialogResult = DialogResult.OK)
-					.Do(() => Click(form, "UpdateButton"))
-					.Answer("The selected Employer will be the employer for\nthe patient", DialogResult.Yes)
-					.Answer("has been updated", DialogResult.OK)
-					.Do(() =>
+				new FormDriver().On(Dialog, f => { Select(f, EmployerRow); })
+					.On(Dialog, f => Tool(f, "Select Employer..."))
+					.On("PickListForm", f => f.DialogResult = DialogResult.OK)
+					.On(Dialog, f => FormDriver.Click(f, "UpdateButton"))
+					.Answer("Yes", "The selected Employer will be the employer for\nthe patient")
+					.Answer("OK", "has been updated")
+					.On(Dialog, f =>
 					{
-						Type(form, "headofhouse", "2");
-						Type(form, "name", "Initech");
-						Tool(form, "Create New Employer");
-						Click(form, "UpdateButton");
+						Type(f, "headofhouse", "2");
+						Type(f, "name", "Initech");
+						Tool(f, "Create New Employer");
+						FormDriver.Click(f, "UpdateButton");
 					})
-					.Answer("for\nthe patients head-of-house", DialogResult.Yes)
-					.Answer("has been updated", DialogResult.OK)
-					.Do(() => Click(form, "CloseButton"))
+					.Answer("Yes", "for\nthe patients head-of-house")
+					.Answer("OK", "has been updated")
+					.On(Dialog, f => FormDriver.Click(f, "CloseButton"))
 					.Run(() => Show(2, 1));
 
 				Assert.Equal("Globex Inc", new Patient(2).PatientEmployer.Name);
@@ -294,34 +288,33 @@ namespace Rallato.Tests
 			using (TestData data = new TestData())
 			{
 				Family(data);
-				UpdatePatientInfoForm form = null;
 				int carrierAfterFull = 0;
-				new DialogDriver().On<UpdatePatientInfoForm>(f => { form = f; Select(f, Insurance); })
-					.Do(() =>
+				new FormDriver().On(Dialog, f => { Select(f, Insurance); })
+					.On(Dialog, f =>
 					{
-						Type(form, "first", "Johnny");
-						Tool(form, "Change Family File Subscriber Info");
-						Tool(form, "Change Family File Insurance Plan");
-						Click(form, "UpdateButton");
+						Type(f, "first", "Johnny");
+						Tool(f, "Change Family File Subscriber Info");
+						Tool(f, "Change Family File Insurance Plan");
+						FormDriver.Click(f, "UpdateButton");
 					})
-					.Answer("You will be given additional options to add a new insurance plan", DialogResult.Yes)
-					.On<Rallato.Common.POAssist.InsurancePlanChangeForm>(f =>
+					.Answer("Yes", "You will be given additional options to add a new insurance plan")
+					.On("InsurancePlanChangeForm", f =>
 					{
 						((RadioButton)f.Controls["AddNew"]).Checked = true;
 						f.DialogResult = DialogResult.OK;
 					})
-					.Answer("has been updated", DialogResult.OK)
-					.Do(() =>
+					.Answer("OK", "has been updated")
+					.On(Dialog, f =>
 					{
 						carrierAfterFull = new Patient(2).PrimaryDentalInsurance.CarrierId;
-						Select(form, InsuranceBrief);
-						Tool(form, "Select Insurance Plan...");
+						Select(f, InsuranceBrief);
+						Tool(f, "Select Insurance Plan...");
 					})
-					.On("Select Dental Insurance Plan", f => f.DialogResult = DialogResult.OK)
-					.Do(() => Click(form, "UpdateButton"))
-					.Answer("The selected insurance plan that is displayed will be used", DialogResult.Yes)
-					.Answer("has been updated", DialogResult.OK)
-					.Do(() => Click(form, "CloseButton"))
+					.On("PickListForm", f => f.DialogResult = DialogResult.OK)
+					.On(Dialog, f => FormDriver.Click(f, "UpdateButton"))
+					.Answer("Yes", "The selected insurance plan that is displayed will be used")
+					.Answer("OK", "has been updated")
+					.On(Dialog, f => FormDriver.Click(f, "CloseButton"))
 					.Run(() => Show(2, 1));
 
 				Patient mary = new Patient(2);
@@ -343,25 +336,24 @@ namespace Rallato.Tests
 			using (TestData data = new TestData())
 			{
 				Family(data);
-				UpdatePatientInfoForm form = null;
 				Func<string, Action<Form>> pick = search => f => { f.Controls["Search"].Text = search; f.DialogResult = DialogResult.OK; };
-				new DialogDriver().On<UpdatePatientInfoForm>(f => { form = f; Select(f, Referral); })
-					.Do(() => Tool(form, "Select Referred By..."))
-					.Close<Rallato.Common.Referral.SelectReferralByTypeForm>(DialogResult.OK)
-					.On("Select Patient", pick("Parker"))
-					.Do(() => Click(form, "UpdateButton"))
-					.Answer("The selected Referred By will be added", DialogResult.Yes)
-					.Answer("has been updated", DialogResult.OK)
-					.Do(() => Tool(form, "Select Referred By..."))
-					.On<Rallato.Common.Referral.SelectReferralByTypeForm>(f => { ((RadioButton)f.Controls["DoctorOther"]).Checked = true; f.DialogResult = DialogResult.OK; })
-					.On("Select Referral", pick("Lee"))
-					.Do(() => Click(form, "UpdateButton"))
-					.Answer("The selected Referred By will be added", DialogResult.Yes)
-					.Answer("has been updated", DialogResult.OK)
-					.Do(() => { Tool(form, "Create New Referred By for Patient"); Click(form, "UpdateButton"); })
-					.Answer("create a new referral", DialogResult.Yes)
-					.Answer("has been updated", DialogResult.OK)
-					.Do(() => Click(form, "CloseButton"))
+				new FormDriver().On(Dialog, f => { Select(f, Referral); })
+					.On(Dialog, f => Tool(f, "Select Referred By..."))
+					.On("SelectReferralByTypeForm", f => f.DialogResult = DialogResult.OK)
+					.On("PickListForm", pick("Parker"))
+					.On(Dialog, f => FormDriver.Click(f, "UpdateButton"))
+					.Answer("Yes", "The selected Referred By will be added")
+					.Answer("OK", "has been updated")
+					.On(Dialog, f => Tool(f, "Select Referred By..."))
+					.On("SelectReferralByTypeForm", f => { ((RadioButton)f.Controls["DoctorOther"]).Checked = true; f.DialogResult = DialogResult.OK; })
+					.On("PickListForm", pick("Lee"))
+					.On(Dialog, f => FormDriver.Click(f, "UpdateButton"))
+					.Answer("Yes", "The selected Referred By will be added")
+					.Answer("OK", "has been updated")
+					.On(Dialog, f => { Tool(f, "Create New Referred By for Patient"); FormDriver.Click(f, "UpdateButton"); })
+					.Answer("Yes", "create a new referral")
+					.Answer("OK", "has been updated")
+					.On(Dialog, f => FormDriver.Click(f, "CloseButton"))
 					.Run(() => Show(2, 1));
 
 				Assert.Equal(new[] { "2:1 2020-01-10", "1:4 2024-03-01", "2:2 2024-03-01", "2:4 2024-03-01" }, Rallato.PORep.Referral.ReferralActsRec.LoadByPatient(2)
@@ -379,20 +371,19 @@ namespace Rallato.Tests
 			using (TestData data = new TestData())
 			{
 				Family(data);
-				UpdatePatientInfoForm form = null;
 				bool redAfter = true;
-				new DialogDriver().On<UpdatePatientInfoForm>(f => { form = f; Select(f, Alerts); Click(f, "UpdateButton"); })
-					.Answer("The patient's medical alerts will be updated", DialogResult.Yes)
-					.Answer("has been updated", DialogResult.OK)
-					.Do(() => { redAfter = IsRed(form, Alerts); Click(form, "CloseButton"); })
+				new FormDriver().On(Dialog, f => { Select(f, Alerts); FormDriver.Click(f, "UpdateButton"); })
+					.Answer("Yes", "The patient's medical alerts will be updated")
+					.Answer("OK", "has been updated")
+					.On(Dialog, f => { redAfter = IsRed(f, Alerts); FormDriver.Click(f, "CloseButton"); })
 					.Run(() => Show(2, 1));
 				Assert.False(redAfter);
 				Assert.Equal(new[] { 1, 3 }, new Patient(2).MedicalAlertIDList);
 
 				int rows = 0;
-				new DialogDriver().On<UpdatePatientInfoForm>(f => { form = f; rows = List(f).Items.Count; Click(f, "UpdateButton"); })
-					.Answer("have been changed from Definitions in the Office Manager", DialogResult.OK)
-					.Do(() => Click(form, "CloseButton"))
+				new FormDriver().On(Dialog, f => { rows = List(f).Items.Count; FormDriver.Click(f, "UpdateButton"); })
+					.Answer("OK", "have been changed from Definitions in the Office Manager")
+					.On(Dialog, f => FormDriver.Click(f, "CloseButton"))
 					.Run(() => Show(2, 2));
 				Assert.Equal(1, rows);
 				Assert.Equal(new[] { 1, 3 }, new Patient(2).MedicalAlertIDList);
@@ -409,21 +400,19 @@ namespace Rallato.Tests
 			using (TestData data = new TestData())
 			{
 				Family(data);
-				UpdatePatientInfoForm form = null;
-				new DialogDriver().On<UpdatePatientInfoForm>(f =>
+				new FormDriver().On(Dialog, f =>
 					{
-						form = f;
 						Select(f, Note);
 						foreach (string tool in new[] { "Add to Patient Note", "Add to Guarantor Account Note", "Create Patient Alert", "Create Family Alert" })
 							Tool(f, tool);
 						Tool(f, "Create a Clinical Note");
 					})
-					.On<Rallato.Controls.ClinicalNotes.Helper_Forms.CreateSingleNoteForm>(f => f.DialogResult = DialogResult.OK)
-					.Do(() => { Select(form, Demographics); Click(form, "UpdateButton"); })
-					.Answer("will be used to update", DialogResult.Yes)
-					.Close<AddressChanged>(DialogResult.OK)
-					.Answer("has been updated", DialogResult.OK)
-					.Do(() => Click(form, "CloseButton"))
+					.On("CreateSingleNoteForm", f => f.DialogResult = DialogResult.OK)
+					.On(Dialog, f => { Select(f, Demographics); FormDriver.Click(f, "UpdateButton"); })
+					.Answer("Yes", "will be used to update")
+					.On("AddressChanged", f => f.DialogResult = DialogResult.OK)
+					.Answer("OK", "has been updated")
+					.On(Dialog, f => FormDriver.Click(f, "CloseButton"))
 					.Run(() => Show(2, 1));
 
 				const string text = "Anything else we should know?\r\nPrefers morning appointments";
@@ -444,23 +433,21 @@ namespace Rallato.Tests
 			using (TestData data = new TestData())
 			{
 				Family(data);
-				UpdatePatientInfoForm form = null;
 				bool preset = true, openAfterNo = false;
-				new DialogDriver().On<UpdatePatientInfoForm>(f =>
+				new FormDriver().On(Dialog, f =>
 					{
-						form = f;
-						preset = DialogDriver.Get<CheckBox>(f, "MarkResponsesAsUpdatedCheckEditor").Checked;
+						preset = FormDriver.Field<CheckBox>(f, "MarkResponsesAsUpdatedCheckEditor").Checked;
 						Type(f, "last", "Smyth");
-						Click(f, "CloseButton");
+						FormDriver.Click(f, "CloseButton");
 					})
-					.Answer("If you continue, the changes will be lost", DialogResult.No)
-					.Do(() =>
+					.Answer("No", "If you continue, the changes will be lost")
+					.On(Dialog, f =>
 					{
-						openAfterNo = form.Visible;
-						DialogDriver.Get<CheckBox>(form, "MarkResponsesAsUpdatedCheckEditor").Checked = true;
-						Click(form, "CloseButton");
+						openAfterNo = f.Visible;
+						FormDriver.Field<CheckBox>(f, "MarkResponsesAsUpdatedCheckEditor").Checked = true;
+						FormDriver.Click(f, "CloseButton");
 					})
-					.Answer("If you continue, the changes will be lost", DialogResult.Yes)
+					.Answer("Yes", "If you continue, the changes will be lost")
 					.Run(() => Show(2, 1));
 
 				Assert.False(preset);
@@ -479,22 +466,21 @@ namespace Rallato.Tests
 			{
 				Family(data);
 				Rallato.PORep.FamilyFile.PatientRecord johnOpenElsewhere = new Rallato.PORep.FamilyFile.PatientRecord(1);
-				UpdatePatientInfoForm form = null;
-				new DialogDriver().On<UpdatePatientInfoForm>(f => { form = f; Type(f, "ssn", "111223333"); Click(f, "UpdateButton"); })
-					.Answer("will be used to update", DialogResult.Yes)
-					.Close<AddressChanged>(DialogResult.OK)
-					.Answer("another patient has the same SS#", DialogResult.OK)
-					.Do(() => Select(form, RespParty))
-					.Answer("If you continue, the changes will be lost", DialogResult.Yes)
-					.Do(() =>
+				new FormDriver().On(Dialog, f => { Type(f, "ssn", "111223333"); FormDriver.Click(f, "UpdateButton"); })
+					.Answer("Yes", "will be used to update")
+					.On("AddressChanged", f => f.DialogResult = DialogResult.OK)
+					.Answer("OK", "another patient has the same SS#")
+					.On(Dialog, f => Select(f, RespParty))
+					.Answer("Yes", "If you continue, the changes will be lost")
+					.On(Dialog, f =>
 					{
 						Assert.True(johnOpenElsewhere.BeginEdit());
-						Tool(form, "Change Family File for Displayed Family Member");
-						Click(form, "UpdateButton");
+						Tool(f, "Change Family File for Displayed Family Member");
+						FormDriver.Click(f, "UpdateButton");
 					})
-					.Answer("head-of-house", DialogResult.Yes)
-					.Answer("being updated at another workstation", DialogResult.OK)
-					.Do(() => Click(form, "CloseButton"))
+					.Answer("Yes", "head-of-house")
+					.Answer("OK", "being updated at another workstation")
+					.On(Dialog, f => FormDriver.Click(f, "CloseButton"))
 					.Run(() => Show(2, 1));
 				johnOpenElsewhere.CancelEdit();
 
