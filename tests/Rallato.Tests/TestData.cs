@@ -19,6 +19,8 @@ namespace Rallato.Tests
 			foreach (string f in Directory.GetFiles(shipped))
 				File.Copy(f, Path.Combine(Folder, Path.GetFileName(f)));
 			Environment.SetEnvironmentVariable("RALLATO_DATA", Folder);
+			// the practice program's dates and amounts are US-formatted, whatever the machine's locale
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 		}
 
 		/// <summary>Writes a table file: each row is the inner attributes text of one Row element.</summary>
