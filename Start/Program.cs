@@ -46,7 +46,6 @@ namespace Start
 			if (!Rallato.Shared.Legacy.Password.Login(user))
 				Console.Error.WriteLine("unknown user: " + user);
 			Application.EnableVisualStyles();
-			Stubs.WindowManager.ActiveWindow.Install();
 			return command(user, rest.Skip(1).ToArray());
 		}
 

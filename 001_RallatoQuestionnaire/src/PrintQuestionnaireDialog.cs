@@ -1,14 +1,11 @@
 /*
  * Views or prints one questionnaire form: the form is built afresh from the database
  * (QuestionnaireManager.GetQuestionnaireXml) and handed to the questionnaire renderer. PrintReport
- * with preview shows it in this window until Close; without preview the rendered form goes
- * straight to the default printer.
+ * shows it in this window until Close.
  */
 namespace Rallato.Questionnaire.QManagerForms
 {
 	using System;
-	using System.Drawing;
-	using System.Drawing.Printing;
 	using System.Windows.Forms;
 
 	public class PrintQuestionnaireDialog : System.Windows.Forms.Form
@@ -26,33 +23,15 @@ namespace Rallato.Questionnaire.QManagerForms
 			InitializeComponent();
 		}
 
-		/// <summary>True shows the preview window (modal); false prints without it.</summary>
+		/// <summary>Shows the preview window (modal); every caller asks for the preview.</summary>
 		public void PrintReport(bool preview)
 		{
 			m_QManager.LoadQuestionnaire();
 			Text = "View/Print Form - " + m_QManager.CurrentQ.Name;
 			qFlashControl1.SetReadOnly();
 			qFlashControl1.LoadXml(m_QManager.GetQuestionnaireXml());
-			if (preview)
-			{
-				ShowDialog();
-			}
-			else
-			{
-				PrintDocument doc = new PrintDocument();
-				doc.PrintPage += new PrintPageEventHandler(PrintPage);
-				doc.Print();
-			}
+			ShowDialog();
 			Dispose();
-		}
-
-		private void PrintPage(object sender, PrintPageEventArgs e)
-		{
-			using (Bitmap page = new Bitmap(qFlashControl1.Width, qFlashControl1.Height))
-			{
-				qFlashControl1.DrawToBitmap(page, new Rectangle(Point.Empty, page.Size));
-				e.Graphics.DrawImage(page, e.MarginBounds.Location);
-			}
 		}
 
 		private void CloseButton_Click(object sender, System.EventArgs e)

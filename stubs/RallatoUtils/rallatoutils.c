@@ -2,8 +2,8 @@
  * Replacement for the native RallatoUtils.dll of the practice program, built into
  * libRallatoUtils.so. It appends text to a patient's note or to a guarantor's account note, the
  * PatientNote / GuarantorNote fields of that patient's row in PatientRecord.xml of the data folder
- * ($RALLATO_DATA, else ./data), taking the same table lock file as the store. It also holds no-op
- * entries for the Windows user32 calls that Mono lacks (mapped in the programs' .config files).
+ * ($RALLATO_DATA, else ./data), taking the same table lock file as the store. It also holds a no-op
+ * entry for user32's ShowScrollBar, which Mono lacks (mapped in Rallato.Questionnaire.dll.config).
  */
 #include <errno.h>
 #include <fcntl.h>
@@ -142,13 +142,8 @@ int DTXUTIL_AppendToGuarAccountNote(void *hWnd, int lGuarPatId, const char *szAp
 	return (int)append_to_field(lGuarPatId, "GuarantorNote", szAppendToEnd);
 }
 
-/* user32 entries that Mono lacks: scroll bars and list-box messages are left to Mono's own controls. */
+/* user32's ShowScrollBar, which Mono lacks: scroll bars are left to Mono's own controls. */
 int ShowScrollBar(void *hWnd, int wBar, int bShow)
 {
 	return 1;
-}
-
-int SendMessage(int hWnd, int wMsg, int wParam, int *lParam)
-{
-	return 0;
 }

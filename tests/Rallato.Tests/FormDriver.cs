@@ -1,10 +1,8 @@
 /*
  * Test helper: plays the user at the modal windows a job opens. Each step waits (20 s at most) until
- * the newest open window is of the named type, then acts on it (clicks, types, reads). Under
- * xvfb there is no window manager, so the driver also marks that window active as a window
- * manager would (Form.ActiveForm reads the mark). A window left open, a step that
- * never came or an exception in an event handler fails the run; the windows still open are then
- * closed one a tick, so a test never hangs.
+ * the newest open window is of the named type, then acts on it (clicks, types, reads). A window
+ * left open, a step that never came or an exception in an event handler fails the run; the windows
+ * still open are then closed one a tick, so a test never hangs.
  */
 using System;
 using System.Collections.Generic;
@@ -69,11 +67,7 @@ namespace Rallato.Tests
 			timer.Tick += delegate
 			{
 				Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.DialogResult == DialogResult.None);
-				if (top != null)
-				{
-					m_Seen.Add(top);
-					Stubs.WindowManager.ActiveWindow.Mark(top);
-				}
+				if (top != null) m_Seen.Add(top);
 				if (m_Failure == null && m_Steps.Count > 0 && top != null && top.GetType().Name == m_Steps.Peek().Key)
 				{
 					// a new timer for the next step: this one does not tick again while the action's window is open

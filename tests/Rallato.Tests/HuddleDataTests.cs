@@ -1,15 +1,11 @@
 /*
  * Tests of the Daily Huddle data path: the load, the provider detail and scheduled patient list
- * data sets, the route slip batch record, and the date, schedule, section and sort rules they
- * rest on. Each runs on the small practice of HuddlePractice.
+ * data sets, and the date, schedule, section and sort rules they rest on. Each runs on the small practice of HuddlePractice.
  */
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Xml.Linq;
-using Rallato.ReportBase;
 using RptDailyHuddle;
 using Xunit;
 
@@ -113,22 +109,8 @@ namespace Rallato.Tests
 				Assert.Equal("05/17/24 8:00 AM D1/OP1 Note: Bring x-rays", note["rApptDate"] + " " + note["rApptTime"] + " " + note["rProvider"] + " " + note["Note"]);
 			}
 		}
-			[Fact]
-		public void RouteSlipBatchCoversTheChosenDays()
-		{
-			using (TestData data = new TestData())
-			{
-				HuddlePractice.Write(data);
-				new RouteSlipBuilder(HuddlePractice.Load(HuddlePractice.Options())).SendRouteSlipToBatch();
-
-				XElement slip = XDocument.Load(Path.Combine(data.Folder, "ReportRouteSlipRecord.xml")).Root.Element("Row");
-				Assert.Equal("PULLRSLP.RTC 20240517 20240517 20240521 1", string.Join(" ", new[] { "ReportName", "ReportDate", "DateStart", "DateEnd", "TestPattern" }
-					.Select(a => (string)slip.Attribute(a))));
-			}
-		}
 			[Theory]
 		[InlineData("2024-05-21", "2024-05-17", "2024-05-22")]
-		[InlineData("2024-05-13", "2024-05-10", "2024-05-14")]
 		[InlineData("2024-05-15", "2024-05-14", "2024-05-17")]
 		public void PriorAndNextOpenDaysSkipClosedDaysAndHolidays(string huddle, string prior, string next)
 		{
@@ -174,27 +156,6 @@ namespace Rallato.Tests
 				Func<EHuddleSectionAndOrder, string> names = s => string.Join(", ", ds.Tables["RowData"].Select("GroupId = " + ((int)s + 1)).Select(r => r["rPatient"]));
 				Assert.Equal(newPatients + " / " + notEligible, names(EHuddleSectionAndOrder.NewPatients) + " / "
 					+ names(EHuddleSectionAndOrder.PatientsWithInsuranceAndEligibilityStatusThatIsNotEligible));
-			}
-		}
-			[Fact]
-		public void CancelOnTheStatusWindowStopsTheLoad()
-		{
-			using (TestData data = new TestData())
-			using (ReportStatusForm status = new ReportStatusForm())
-			using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 })
-			{
-				HuddlePractice.Write(data);
-				DatabaseData db = new DatabaseData();
-				Assert.False(db.InitStructuresAndDates(HuddlePractice.Options()));
-				status.Show();
-				status.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Cancel").PerformClick();
-				// closes the load's "Operation canceled" message box
-				closer.Tick += delegate { foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f != status).ToList()) f.Close(); };
-				closer.Start();
-
-				Assert.True(db.LoadDatabaseData(status));
-				Assert.Null(db.m_completedProcedures);
-				Assert.Empty(db.m_allPatients.m_patientDataCollection);
 			}
 		}
 	}

@@ -1,7 +1,7 @@
 /*
  * Tests of the Daily Huddle report run through its entry, DailyHuddleReport.Run, on the practice of
- * HuddlePractice. A timer acts on each window the run opens: the setup dialog, the status window,
- * message boxes and the report previews (whose data sets it keeps).
+ * HuddlePractice. The form driver acts on each window the run opens: the setup dialog, the status
+ * window, message boxes and the report previews (whose data sets are kept).
  */
 using System;
 using System.Collections.Generic;
@@ -9,10 +9,9 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
-using Rallato.ReportBase;
-using Rallato.ReportBase.Preview;
 using RptDailyHuddle;
 using Xunit;
 
@@ -21,7 +20,6 @@ namespace Rallato.Tests
 	public class HuddleRunTests
 	{
 		private readonly List<DataSet> m_previews = new List<DataSet>();
-		private int m_messageBoxes;
 
 		[Fact]
 		public void RunListsWhatTheDialogSetAndQueuesTheRouteSlips()
@@ -32,9 +30,8 @@ namespace Rallato.Tests
 				HuddleOptions theme = HuddlePractice.Options();
 				theme.RouteSlip = true;
 				decimal shownMissed = 0;
-				bool ran = Run(theme, form =>
+				bool ran = Run(theme, Previews(new FormDriver().On("AppointedPatListSetup", form =>
 				{
-					if (!(form is AppointedPatListSetup)) return;
 					shownMissed = Find<NumericUpDown>(form, "UpDownMissedAppts").Value;
 					CheckedListBox sections = Find<CheckedListBox>(form, "checkedListBoxSectionOrder");
 					sections.SetItemChecked(0, false);
@@ -43,7 +40,7 @@ namespace Rallato.Tests
 					Find<NumericUpDown>(form, "UpDownMissedAppts").Value = 3;
 					Find<ListBox>(form, "listBoxCCTypes").SetSelected(0, true);
 					Find<Button>(form, "btnOK").PerformClick();
-				});
+				})));
 
 				Assert.True(ran);
 				Assert.Equal(2, shownMissed);
@@ -57,7 +54,9 @@ namespace Rallato.Tests
 					+ list.Tables["BoxSectionData"].Select("Discription LIKE '" + title + "*'")[0]["GroupId"]).Select(r => r["rPatient"]));
 				Assert.Equal("Linda Adams", patients("Patients with 3 or more"));
 				Assert.Equal("Sara Adams", patients("Patients who have overdue Continuing Care"));
-				Assert.Contains("DateStart=\"20240517\" DateEnd=\"20240521\"", File.ReadAllText(Path.Combine(data.Folder, "ReportRouteSlipRecord.xml")));
+				XElement slip = XDocument.Load(Path.Combine(data.Folder, "ReportRouteSlipRecord.xml")).Root.Element("Row");
+				Assert.Equal("PULLRSLP.RTC 20240517 20240517 20240521 1", string.Join(" ", new[] { "ReportName", "ReportDate", "DateStart", "DateEnd", "TestPattern" }
+					.Select(a => (string)slip.Attribute(a))));
 			}
 		}
 
@@ -68,12 +67,11 @@ namespace Rallato.Tests
 			{
 				HuddlePractice.Write(data);
 				decimal shownMissed = 0;
-				Assert.True(Run((HuddleOptions)HuddleSettingManager.TheInstance.GetDefaultTheme(), form =>
+				Assert.True(Run((HuddleOptions)HuddleSettingManager.TheInstance.GetDefaultTheme(), Previews(new FormDriver().On("AppointedPatListSetup", form =>
 				{
-					if (!(form is AppointedPatListSetup)) return;
 					shownMissed = Find<NumericUpDown>(form, "UpDownMissedAppts").Value;
 					Find<Button>(form, "btnOK").PerformClick();
-				}));
+				}))));
 
 				DataSet list = m_previews[1];
 				DataRow missed = list.Tables["BoxSectionData"].Rows[2];
@@ -91,18 +89,16 @@ namespace Rallato.Tests
 				HuddleOptions theme = HuddlePractice.Options();
 				theme.RouteSlip = true;
 				DialogResult afterInvalid = DialogResult.Abort;
-				bool ran = Run(theme, form =>
+				bool ran = Run(theme, new FormDriver().On("AppointedPatListSetup", form =>
 				{
-					if (!(form is AppointedPatListSetup)) return;
 					Find<TextBox>(form, "textBoxAccountBalance").Text = "12a";
 					Find<Button>(form, "btnOK").PerformClick();
 					afterInvalid = form.DialogResult;
 					Find<Button>(form, "btnCancel").PerformClick();
-				});
+				}).Answer("OK", "Invalid amount."));
 
 				Assert.False(ran);
 				Assert.Equal(DialogResult.None, afterInvalid);
-				Assert.Equal(1, m_messageBoxes);
 				Assert.Empty(m_previews);
 				Assert.False(File.Exists(Path.Combine(data.Folder, "ReportRouteSlipRecord.xml")));
 			}
@@ -114,59 +110,34 @@ namespace Rallato.Tests
 			using (TestData data = new TestData())
 			{
 				HuddlePractice.Write(data);
-				bool ran = Run(HuddlePractice.Options(), form =>
-				{
-					if (form is AppointedPatListSetup)
-						Find<Button>(form, "btnOK").PerformClick();
-					else if (form is ReportStatusForm)
-						form.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick();
-				});
+				bool ran = Run(HuddlePractice.Options(), new FormDriver()
+					.On("AppointedPatListSetup", form => Find<Button>(form, "btnOK").PerformClick())
+					.On("ReportStatusForm", form => form.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick())
+					.Answer("OK"));
 
 				Assert.False(ran);
-				Assert.Equal(1, m_messageBoxes);
 				Assert.Empty(m_previews);
 			}
 		}
 
-		/// <summary>
-		/// Runs the report on the huddle day with the theme; each window the run opens is handed once
-		/// to the action; a preview is kept and closed and a message box counted and closed.
-		/// After 30 s every window is closed, so a stuck run ends.
-		/// </summary>
-		private bool Run(HuddleOptions theme, Action<Form> act)
+		/// <summary>Runs the report on the huddle day with the theme, the driver answering its windows.</summary>
+		private static bool Run(HuddleOptions theme, FormDriver driver)
 		{
 			HuddleSettingManager.TheInstance.CurrentTheme = theme;
-			HashSet<Form> seen = new HashSet<Form>();
-			DateTime giveUp = DateTime.Now.AddSeconds(30);
-			using (Timer timer = new Timer { Interval = 50 })
+			bool ran = false;
+			driver.Run(() => ran = DailyHuddleReport.Run(HuddlePractice.Huddle));
+			return ran;
+		}
+
+		/// <summary>The two report previews of a run: each one's data set is kept and the preview closed.</summary>
+		private FormDriver Previews(FormDriver driver)
+		{
+			Action<Form> keep = preview =>
 			{
-				timer.Tick += delegate
-				{
-					foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-					{
-						if (DateTime.Now > giveUp)
-							form.Close();
-						else if (seen.Add(form))
-						{
-							ReportPreviewForm preview = form as ReportPreviewForm;
-							if (preview != null)
-							{
-								m_previews.Add(((ReportDocument)preview.Controls.OfType<CrystalReportViewer>().Single().ReportSource).DataSource);
-								preview.Close();
-							}
-							else if (form.GetType().Name.Contains("MessageBox"))
-							{
-								m_messageBoxes++;
-								form.Close();
-							}
-							else
-								form.BeginInvoke(act, form); // outside the tick, so a message box it opens is closed by the next tick
-						}
-					}
-				};
-				timer.Start();
-				return DailyHuddleReport.Run(HuddlePractice.Huddle);
-			}
+				m_previews.Add(((ReportDocument)preview.Controls.OfType<CrystalReportViewer>().Single().ReportSource).DataSource);
+				preview.Close();
+			};
+			return driver.On("ReportPreviewForm", keep).On("ReportPreviewForm", keep);
 		}
 
 		private static T Find<T>(Form form, string name) where T : Control

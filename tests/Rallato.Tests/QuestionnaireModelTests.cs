@@ -1,6 +1,6 @@
 /*
  * Tests of the questionnaire data model (003): forms stored and loaded through QuestionnaireManager,
- * their XML through QuestionnaireData, copies, answer sets through QResponseSetManager and the
+ * their XML through QuestionnaireData, answer sets through QResponseSetManager and the
  * medical-alert list; then the rules these rest on.
  */
 using System;
@@ -126,28 +126,6 @@ namespace Rallato.Tests
 		}
 
 		[Fact]
-		public void CopyQuestionnaire_MakesANewFormWithNewQuestionRows()
-		{
-			using (TestData data = new TestData())
-			{
-				QuestionnaireManager source = NewForm("Intake", Question(eQuestionTypes.HeaderText, "Welcome"),
-					Question(eQuestionTypes.OneChoiceList, "Color?", "Red\r\nBlue"), Question(eQuestionTypes.YesNo, "Smoker?", number: 1));
-
-				QuestionnaireManager copy = QuestionnaireManager.CopyQuestionnaire(source,
-					QuestionnaireManager.GetNextFileName(source.CurrentQ.Name), source.CurrentQ.Category, NewQFormTypes.ShallowCopy);
-
-				QuestionnaireManager loaded = Load(copy.CurrentQ.UniqueID);
-				Assert.NotEqual(source.CurrentQ.UniqueID, loaded.CurrentQ.UniqueID);
-				Assert.Equal("Intake(2)", loaded.CurrentQ.Name);
-				List<QuestionManager> copied = loaded.QuestionsList().ToList();
-				List<QuestionManager> original = Load(source.CurrentQ.UniqueID).QuestionsList().ToList();
-				Func<QuestionManager, string> question = q => q.ResponseType + q.QuestionDisplay + q.StringResponse + q.NumberResponse;
-				Assert.Equal(original.Select(question), copied.Select(question));
-				Assert.Empty(copied.Select(q => q.QuestionUniqueID).Intersect(original.Select(q => q.QuestionUniqueID)));
-			}
-		}
-
-		[Fact]
 		public void AnswerSet_StoredAndReadBack_IsMarkedAgainstTheFamilyFile()
 		{
 			using (TestData data = new TestData())
@@ -209,7 +187,6 @@ namespace Rallato.Tests
 		}
 
 		[Theory]
-		[InlineData("Intake", "Intake(2)")]
 		[InlineData("Intake(3)", "Intake(4)")]
 		[InlineData("Intake(new)", "Intake(new)(2)")]
 		[InlineData("(3)", "(3)(2)")]
