@@ -86,10 +86,26 @@ namespace Start
 			return 0;
 		}
 
-		/// <summary>daily-huddle [yyyy-MM-dd]: the Daily Huddle report run for the date, today when none is given.</summary>
+		/// <summary>
+		/// daily-huddle [yyyy-MM-dd]: the Daily Huddle report run for the date, today when none is given,
+		/// on the practice's saved theme (HuddleOptions.xml in the data folder) when there is one.
+		/// </summary>
 		private static int DailyHuddle(string user, string[] args)
 		{
 			DateTime date = args.Length > 0 ? DateTime.ParseExact(args[0], "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) : DateTime.Today;
+			string themeFile = Rallato.Shared.Nondb.RegFuncs.GetDatabasePath() + "HuddleOptions.xml";
+			if (File.Exists(themeFile))
+			{
+				try
+				{
+					RptDailyHuddle.HuddleSettingManager.TheInstance.CurrentTheme = Rallato.XMLEngine.XMLDocumentReader.Load<RptDailyHuddle.HuddleOptions>(themeFile);
+				}
+				catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is System.Xml.XmlException || e is InvalidDataException || e is FormatException)
+				{
+					Console.Error.WriteLine("the theme " + themeFile + " cannot be read: " + e.Message);
+					return 1;
+				}
+			}
 			return RptDailyHuddle.DailyHuddleReport.Run(date) ? 0 : 1;
 		}
 

@@ -1,7 +1,8 @@
 /*
- * Tests of the Daily Huddle report run through its entry, DailyHuddleReport.Run, on the practice of
- * HuddlePractice. The form driver acts on each window the run opens: the setup dialog, the status
- * window, message boxes and the report previews (whose data sets are kept).
+ * Tests of the Daily Huddle report run on the practice of HuddlePractice, from the start command
+ * (which reads the practice's saved theme) and through its entry, DailyHuddleReport.Run. The form
+ * driver acts on each window the run opens: the setup dialog, the status window, message boxes and
+ * the report previews (whose data sets are kept).
  */
 using System;
 using System.Collections.Generic;
@@ -22,15 +23,18 @@ namespace Rallato.Tests
 		private readonly List<DataSet> m_previews = new List<DataSet>();
 
 		[Fact]
-		public void RunListsWhatTheDialogSetAndQueuesTheRouteSlips()
+		public void RunOnTheSavedThemeListsWhatTheDialogSetAndQueuesTheRouteSlips()
 		{
 			using (TestData data = new TestData())
 			{
 				HuddlePractice.Write(data);
-				HuddleOptions theme = HuddlePractice.Options();
-				theme.RouteSlip = true;
+				// the practice's theme: the dentists' production detail, both days, the Prophy continuing care, route slips
+				File.WriteAllText(Path.Combine(data.Folder, "HuddleOptions.xml"), "<HuddleOptions><DailyHuddleSummary>true</DailyHuddleSummary>"
+					+ "<Production>true</Production><IncludeProcDentDetail>true</IncludeProcDentDetail><UseAppointmentsFor>2</UseAppointmentsFor><MissedAppts>2</MissedAppts>"
+					+ "<AllContinuingCareTypes>false</AllContinuingCareTypes><ContinuingCareTypesSelected>0</ContinuingCareTypesSelected><RouteSlip>true</RouteSlip></HuddleOptions>");
 				decimal shownMissed = 0;
-				bool ran = Run(theme, Previews(new FormDriver().On("AppointedPatListSetup", form =>
+				int exit = -1;
+				Previews(new FormDriver().On("AppointedPatListSetup", form =>
 				{
 					shownMissed = Find<NumericUpDown>(form, "UpDownMissedAppts").Value;
 					CheckedListBox sections = Find<CheckedListBox>(form, "checkedListBoxSectionOrder");
@@ -38,11 +42,10 @@ namespace Rallato.Tests
 					sections.SelectedIndex = (int)EHuddleSectionAndOrder.NewPatients;
 					Find<Button>(form, "btnMoveUp").PerformClick();
 					Find<NumericUpDown>(form, "UpDownMissedAppts").Value = 3;
-					Find<ListBox>(form, "listBoxCCTypes").SetSelected(0, true);
 					Find<Button>(form, "btnOK").PerformClick();
-				})));
+				})).Run(() => exit = Start.Program.Main(new[] { "daily-huddle", "2024-05-17" }));
 
-				Assert.True(ran);
+				Assert.Equal(0, exit);
 				Assert.Equal(2, shownMissed);
 				Assert.Equal(2, m_previews.Count);
 				DataRow today = m_previews[0].Tables["RowInformation"].Rows[0];
@@ -57,6 +60,19 @@ namespace Rallato.Tests
 				XElement slip = XDocument.Load(Path.Combine(data.Folder, "ReportRouteSlipRecord.xml")).Root.Element("Row");
 				Assert.Equal("PULLRSLP.RTC 20240517 20240517 20240521 1", string.Join(" ", new[] { "ReportName", "ReportDate", "DateStart", "DateEnd", "TestPattern" }
 					.Select(a => (string)slip.Attribute(a))));
+			}
+		}
+
+		[Fact]
+		public void UnreadableSavedThemeEndsTheRunBeforeItsDialog()
+		{
+			using (TestData data = new TestData())
+			{
+				HuddlePractice.Write(data);
+				File.WriteAllText(Path.Combine(data.Folder, "HuddleOptions.xml"), "<HuddleOptions><MissedAppts>two</MissedAppts></HuddleOptions>");
+				int exit = -1;
+				new FormDriver().Run(() => exit = Start.Program.Main(new[] { "daily-huddle", "2024-05-17" }));
+				Assert.Equal(1, exit);
 			}
 		}
 
