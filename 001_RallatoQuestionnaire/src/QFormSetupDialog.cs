@@ -796,6 +796,9 @@ namespace Rallato.Questionnaire
         /// </summary>
         private void RemovePIFromForm()
         {
+            // Binding again moves to the list position the grid last set, which under Mono stays on
+            // a removed row, so the first row is made current before any is removed.
+            QuestionsGrid.CurrentCell = QuestionsGrid.Rows[0].Cells[0];
             for (int i = m_QManager.CurrentQ.QuestionRecords.Count - 1; i >= 0; i--)
             {
                 m_QuestionManager.QuestionRecord = (QQuestionRecord)this.m_QManager.CurrentQ.QuestionRecords[i];
@@ -806,6 +809,8 @@ namespace Rallato.Questionnaire
                 }
             }
 
+            // Unbound first, as in DeleteButton_Click, so the grid shows no rows for the removed records.
+            QuestionsGrid.DataSource = null;
             QuestionsGrid.DataSource = this.m_QManager.CurrentQ.QuestionRecords;
             QuestionsGrid.Refresh();
         }
