@@ -4,6 +4,7 @@
  * ([SECTION] headers, KEY=value lines), a missing key giving the caller's default.
  */
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace Rallato.Shared.Nondb
@@ -46,6 +47,44 @@ namespace Rallato.Shared.Nondb
 				}
 			}
 			return defaultValue ?? "";
+		}
+
+		/// <summary>Writes a setting into Rallato.ini: its line is replaced, else added at the end of its
+		/// section, else the section is added at the end of the file.</summary>
+		public static void WriteInfString(string section, string key, string value)
+		{
+			string file = GetDatabasePath() + "Rallato.ini";
+			List<string> lines = File.Exists(file) ? new List<string>(File.ReadAllLines(file)) : new List<string>();
+			int end = -1;
+			for (int i = 0; i < lines.Count; i++)
+			{
+				string line = lines[i].Trim();
+				if (line.StartsWith("[") && line.EndsWith("]"))
+				{
+					if (end >= 0)
+						break;
+					if (string.Equals(line.Substring(1, line.Length - 2).Trim(), section, StringComparison.OrdinalIgnoreCase))
+						end = i + 1;
+				}
+				else if (end >= 0 && line.Length > 0)
+				{
+					int eq = line.IndexOf('=');
+					if (eq >= 0 && string.Equals(line.Substring(0, eq).Trim(), key, StringComparison.OrdinalIgnoreCase))
+					{
+						lines[i] = key + "=" + value;
+						File.WriteAllLines(file, lines.ToArray());
+						return;
+					}
+					end = i + 1;
+				}
+			}
+			if (end < 0)
+			{
+				lines.Add("[" + section + "]");
+				end = lines.Count;
+			}
+			lines.Insert(end, key + "=" + value);
+			File.WriteAllLines(file, lines.ToArray());
 		}
 
 		/// <summary>A whole-number setting of Rallato.ini; the default when it is missing or not a number.</summary>
