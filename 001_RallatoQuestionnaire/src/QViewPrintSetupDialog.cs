@@ -1,8 +1,8 @@
 /*
  * Edits the view/print settings every questionnaire's header takes besides the practice record:
  * the style and the practice's web address and email (QuestionnaireManager.m_FormProperties,
- * shared by all forms). OK writes them there, so each form built afterwards carries them;
- * Cancel and Escape leave them as they were.
+ * shared by all forms). OK writes them there and into Rallato.ini, so each form built afterwards,
+ * also after a restart, carries them; Cancel and Escape leave them as they were.
  */
 namespace Rallato.Questionnaire
 {
@@ -38,6 +38,7 @@ namespace Rallato.Questionnaire
 			props.Style = StyleComboBox.Text.Trim().Length > 0 ? StyleComboBox.Text.Trim() : "[None]";
 			props.WebAddress = WebAddressTextBox.Text.Trim();
 			props.Email = EmailTextBox.Text.Trim();
+			props.Save();
 			DialogResult = DialogResult.OK;
 			Close();
 		}

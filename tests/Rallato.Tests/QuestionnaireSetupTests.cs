@@ -351,13 +351,13 @@ namespace Rallato.Tests
 		}
 
 		[Fact]
-		public void ViewPrintSetup_StyleWebAndEmailShowInTheNextFormsPreview()
+		public void ViewPrintSetup_StyleWebAndEmailShowInTheNextFormsPreview_AndInFormsBuiltAfterARestart()
 		{
 			using (TestData data = Data())
 			{
 				data.Table("QFormRecord", FormRow(1, "Intake", "2021-01-01", true).Replace("CategoryID=", "PracticeInfo='1' CategoryID="));
 				TwoQuestions(data);
-				string preview = null;
+				string preview = null, rebuilt;
 				try
 				{
 					new FormDriver()
@@ -373,13 +373,22 @@ namespace Rallato.Tests
 						.On("PrintQuestionnaireDialog", f => { preview = AllText(f); FormDriver.Click(f, "CloseButton"); })
 						.On("QSetupForm", f => FormDriver.Click(f, "CloseButton"))
 						.Run(() => QSetupForm.Launch("ADMIN"));
+					// a restart: the static settings read afresh from the data folder
+					QuestionnaireManager.m_FormProperties = new QFormProperties();
+					QuestionnaireManager qm = new QuestionnaireManager();
+					qm.SetQuestionnaireByFormID(1);
+					rebuilt = qm.GetQuestionnaireXml();
 				}
 				finally
 				{
+					// the next test starts from a data folder without these settings
+					File.Delete(Path.Combine(data.Folder, "Rallato.ini"));
 					QuestionnaireManager.m_FormProperties = new QFormProperties();
 				}
 				foreach (string shown in new[] { "style: Blue", "website: www.example.com", "email: office@example.com", "doctor: Dental Practice", "Welcome", "Smoker?" })
 					Assert.Contains(shown, preview);
+				XElement header = XDocument.Parse(rebuilt).Descendants("GeneralInfo").Single();
+				Assert.Equal(new[] { "Blue", "www.example.com", "office@example.com" }, new[] { "style", "website", "email" }.Select(n => (string)header.Element(n)));
 			}
 		}
 
