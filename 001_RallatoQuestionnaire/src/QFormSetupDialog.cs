@@ -299,6 +299,10 @@ namespace Rallato.Questionnaire
                     if (m_QuestionManager.QuestionRecord.QuestionUniqueID != 0)
                     {
                         m_QuestionManager.DeleteQuestion();
+                        // Binding again returns to the grid's last position, which under Mono is
+                        // past the end once the last row is removed, so the row above is made current.
+                        if (CurrentRow > 0 && CurrentRow == m_QManager.CurrentQ.QuestionRecords.Count - 1)
+                            this.QuestionsGrid.CurrentCell = this.QuestionsGrid.Rows[CurrentRow - 1].Cells[0];
                         // The grid is unbound before RemoveAt and bound again afterwards, so it
                         // shows no row for the removed record.
                         this.QuestionsGrid.DataSource = null;

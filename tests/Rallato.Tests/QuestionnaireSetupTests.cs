@@ -201,13 +201,13 @@ namespace Rallato.Tests
 					FormDriver.Call(f, "RespondantsComboBox_DropDownClosed", combo, EventArgs.Empty);
 				};
 				string[] afterSwitch = null;
-				// Provider/Staff removes the patient information items; back on Patient they are inserted again
+				// Provider/Staff removes the patient information items, the last question is deleted; back on Patient the items are inserted again
 				driver.On("QFormSetupDialog", f => FormDriver.Click(f, "InsertPatInfoButton")).On("QPatientInfoForm", patientInfo)
 					.On("QFormSetupDialog", f => respondent(f, 1)).Answer("Yes", "Patient Info Items will be removed").On("QFormSetupDialog", f =>
 				{
 					DataGridView grid = FormDriver.Field<DataGridView>(f, "QuestionsGrid");
 					afterSwitch = grid.Rows.Cast<DataGridViewRow>().Select(r => ((QQuestionRecord)r.DataBoundItem).QuestionText).ToArray();
-					grid.CurrentCell = grid.Rows[12].Cells[0];
+					grid.CurrentCell = grid.Rows[13].Cells[0];
 					FormDriver.Click(f, "DeleteButton");
 				}).Answer("Yes", "Delete question?")
 					.On("QFormSetupDialog", f => { respondent(f, 0); FormDriver.Click(f, "InsertPatInfoButton"); }).On("QPatientInfoForm", patientInfo)
@@ -237,8 +237,8 @@ namespace Rallato.Tests
 				Assert.Equal(new object[] { "Health", (short)2, (short)1, true, false, true, false, (short)6 }, new object[] { form.FormName, form.CategoryID,
 					form.RespondentType, form.PatientSignature, form.ProviderSignature, form.WitnessSignature, form.PracticeInfo, form.ExpirationTimeSpan });
 				List<QQuestionRecord> questions = Questions(form.FormUniqueID);
-				Assert.Equal(new short[] { 3, 5, 4, 6, 7, 8, 9, 10, 11, 12, 13, 14, 16, 21, 26 }, questions.Select(q => q.QuestionType));
-				Assert.Equal("Q3 Q5 Q4 Q6 Q7 Q8 Q9 Q10 Q11 Q12 Q13 Q14 Q16 PI-Patient Demographics, All PI-Medical Alerts", string.Join(" ", questions.Select(q => q.QuestionText)));
+				Assert.Equal(new short[] { 3, 5, 4, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 21, 26 }, questions.Select(q => q.QuestionType));
+				Assert.Equal("Q3 Q5 Q4 Q6 Q7 Q8 Q9 Q10 Q11 Q12 Q13 Q14 Q15 PI-Patient Demographics, All PI-Medical Alerts", string.Join(" ", questions.Select(q => q.QuestionText)));
 				Assert.Equal(new[] { 10, 21 }, questions.Where(q => q.isRequired).Select(q => (int)q.QuestionType));
 				Assert.Equal("Red\r\nBlue", questions.Single(q => q.QuestionType == 13).DefaultResponseText);
 				Assert.Equal("Asthma[1]\r\nLatex[2]", questions.Single(q => q.QuestionType == 26).DefaultResponseText);
