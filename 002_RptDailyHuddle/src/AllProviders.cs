@@ -246,6 +246,17 @@ namespace RptDailyHuddle
         {
             bool isDentist = false;
 
+            // The full rosters that an All flag stands for, filled afresh from this load's providers.
+            m_databaseFilterOptions.AllDentistIDs.Clear();
+            m_databaseFilterOptions.AllHygienistIDs.Clear();
+            foreach (ProviderRecord pr in m_providers)
+            {
+                if (ProviderIsDentist(pr.ProviderId))
+                    m_databaseFilterOptions.AllDentistIDs.Add(pr.ProviderId);
+                else
+                    m_databaseFilterOptions.AllHygienistIDs.Add(pr.ProviderId);
+            }
+
             // With both All flags set, every loaded record is kept. Otherwise each record is
             // checked against the selection for its own type, so a dentist must still pass
             // IsDentistSelected even when AllDentists alone is set.

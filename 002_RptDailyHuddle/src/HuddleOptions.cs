@@ -34,8 +34,8 @@ namespace RptDailyHuddle
     {
         /// <summary>
         /// Full roster of dentist IDs, consulted by IsDentistSelected only while AllDentists is
-        /// true. It starts empty after construction, so in that case no ID matches until it is
-        /// filled; AllHygienistIDs plays the same role for hygienists.
+        /// true. It starts empty after construction and AllProviders fills it from the providers it
+        /// loads; AllHygienistIDs plays the same role for hygienists.
         /// </summary>
         public List<string> AllDentistIDs;
         public List<string> AllHygienistIDs;
@@ -124,6 +124,8 @@ namespace RptDailyHuddle
 
             AllDentistIDs = new List<string>();
             AllHygienistIDs = new List<string>();
+            DentistsSelected = new List<string>();
+            HygienistsSelected = new List<string>();
             SectionsAndOrderSavedOrder = new List<EHuddleSectionAndOrder>();
             SectionsAndOrderCheckState = new List<bool>();
             ContinuingCareTypesSelected = new List<int>();

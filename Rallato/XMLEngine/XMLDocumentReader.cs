@@ -3,7 +3,7 @@
  * the class's XMLDocument name, each XMLSingleNode property takes the text of its child node and
  * each XMLList property the texts of its repeated child nodes. A property whose node is missing
  * keeps the value the constructor gave it. Values are in the invariant culture; an enum is given by
- * member name or number.
+ * member name or by the number of a member.
  */
 using System;
 using System.Collections;
@@ -55,7 +55,12 @@ namespace Rallato.XMLEngine
 			try
 			{
 				if (type.IsEnum)
-					return Enum.Parse(type, text);
+				{
+					object member = Enum.Parse(type, text);
+					if (!Enum.IsDefined(type, member))
+						throw new ArgumentException("no member of the enum");
+					return member;
+				}
 				return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
 			}
 			catch (Exception e) when (e is FormatException || e is ArgumentException || e is OverflowException)

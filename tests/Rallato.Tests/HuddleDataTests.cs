@@ -109,6 +109,22 @@ namespace Rallato.Tests
 				Assert.Equal("05/17/24 8:00 AM D1/OP1 Note: Bring x-rays", note["rApptDate"] + " " + note["rApptTime"] + " " + note["rProvider"] + " " + note["Note"]);
 			}
 		}
+		[Theory]
+		[InlineData(false, "D2", true, "D2 H1")]
+		[InlineData(true, "", false, "D1 D2")]
+		public void ATypeLeftToItsOwnListKeepsTheOtherTypeWhole(bool allDentists, string dentists, bool allHygienists, string kept)
+		{
+			using (TestData data = new TestData())
+			{
+				HuddlePractice.Write(data);
+				HuddleOptions options = HuddlePractice.Options();
+				options.AllDentists = allDentists;
+				options.AllHygienists = allHygienists;
+				options.DentistsSelected.AddRange(dentists.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+				ProviderDataCollection providers = HuddlePractice.Load(options).m_allProviders.m_providerCollection;
+				Assert.Equal(kept, string.Join(" ", providers.Cast<ProviderData>().Select(p => p.ProviderId).OrderBy(id => id)));
+			}
+		}
 			[Theory]
 		[InlineData("2024-05-21", "2024-05-17", "2024-05-22")]
 		[InlineData("2024-05-15", "2024-05-14", "2024-05-17")]
