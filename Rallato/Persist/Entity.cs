@@ -154,6 +154,8 @@ namespace Rallato.Persist
 				string v;
 				if (row.TryGetValue(p.Name, out v))
 					p.SetValue(this, Parse(v, p.PropertyType), null);
+				else if (p.PropertyType == typeof(string))
+					p.SetValue(this, "", null);	// the engine has no null text field: an unset one reads as empty text
 			}
 			m_storedRow = ToRow();
 		}

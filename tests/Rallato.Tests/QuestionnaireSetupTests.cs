@@ -453,10 +453,14 @@ namespace Rallato.Tests
 				qm.SetQuestionnaireByFormID(1);
 				string file = Path.Combine(data.Folder, "intake.xml");
 				File.WriteAllText(file, qm.GetQuestionnaireXml());
+				// a file that is no questionnaire is stored as a form without a name, and later imports still go
+				string notes = Path.Combine(data.Folder, "notes.txt");
+				File.WriteAllText(notes, "call the lab");
+				Assert.Equal(0, Start.Program.Main(new[] { "import-questionnaire", notes }));
 
 				Assert.Equal(0, Start.Program.Main(new[] { "import-questionnaire", file, "adult" }));
 				Assert.Equal(1, Start.Program.Main(new[] { "import-questionnaire", file + ".missing" }));
-				QFormRecord imported = Stored().Single(r => r.FormUniqueID != 1);
+				QFormRecord imported = Stored().Last();
 				Assert.Equal(new object[] { "Intake(2)", (short)2, "Y" }, new object[] { imported.FormName, imported.CategoryID, imported.ActiveString });
 				Assert.Equal(new[] { "4 Welcome", "10 Smoker?" }, Questions(imported.FormUniqueID).Select(q => q.QuestionType + " " + q.QuestionText));
 			}
