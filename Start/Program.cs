@@ -125,6 +125,12 @@ namespace Start
 				Console.Error.WriteLine(!patient.IsValid ? "no patient " + patientId : "no response set " + responseSetId);
 				return 1;
 			}
+			// The practice program opens the dialog on a patient's own response set only.
+			if (responseSet.PatientID != patientId)
+			{
+				Console.Error.WriteLine("response set " + responseSetId + " is patient " + responseSet.PatientID + "'s, not patient " + patientId + "'s");
+				return 1;
+			}
 			// Held by another workstation, the patient stays readable; its writes then report the conflict.
 			patient.BeginEdit();
 			Rallato.Questionnaire.UpdatePatientInfoForm.ShowUpdatePatientInfoForm(patient, responseSet);

@@ -458,13 +458,16 @@ namespace Rallato.Tests
 			}
 		}
 	
-		/// <summary>Nothing is written when another patient has the SSN typed, or when another workstation has the record open.</summary>
+		/// <summary>Nothing is written when another patient has the SSN typed, or when another workstation has the record open; another patient's response set is not opened.</summary>
 		[Fact]
 		public void Update_IsRefused_ForAnotherPatientsSSN_AndForARecordOpenElsewhere()
 		{
 			using (TestData data = new TestData())
 			{
 				Family(data);
+				int rc = 0;
+				new FormDriver().Run(() => rc = Start.Program.Main(new[] { "update-patient-info", "1", "1" }));
+				Assert.Equal(1, rc);
 				Rallato.PORep.FamilyFile.PatientRecord johnOpenElsewhere = new Rallato.PORep.FamilyFile.PatientRecord(1);
 				new FormDriver().On(Dialog, f => { Type(f, "ssn", "111223333"); FormDriver.Click(f, "UpdateButton"); })
 					.Answer("Yes", "will be used to update")
