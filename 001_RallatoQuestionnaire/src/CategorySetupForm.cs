@@ -86,6 +86,7 @@ namespace Rallato.Questionnaire
 			{
 				CategorySetupForm frm = new CategorySetupForm(ec);
 				frm.ShowDialog();
+				frm.Dispose();
 
 				CategorySetupForm.ReleaseExclusiveCategoryEdit();
 
@@ -106,6 +107,7 @@ namespace Rallato.Questionnaire
 				CategorySetupForm frm = new CategorySetupForm(null);
 				frm.m_CategoryManager = CatManager;
 				frm.ShowDialog();
+				frm.Dispose();
 
 				CategorySetupForm.ReleaseExclusiveCategoryEdit();
 

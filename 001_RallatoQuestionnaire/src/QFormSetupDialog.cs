@@ -109,6 +109,7 @@ namespace Rallato.Questionnaire
             {
                 QFormSetupDialog form = new QFormSetupDialog(qManager, catMngr);
                 ret = form.ShowDialog();
+                form.Dispose();
 
                 // Runs after the dialog closes whatever it returned, so any save made inside the
                 // dialog has already happened.
@@ -182,6 +183,7 @@ namespace Rallato.Questionnaire
             QuestionManager NewQuestionManager = new QuestionManager();
             QuestionSetupDialog newQuestionForm = new QuestionSetupDialog(NewQuestionManager);
             DialogResult oResult = newQuestionForm.ShowDialog();
+            newQuestionForm.Dispose();
             if (oResult == DialogResult.OK)
             {
                 // The list is null for a form whose questions were never loaded, so it is fetched
@@ -240,6 +242,7 @@ namespace Rallato.Questionnaire
 
             QuestionSetupDialog ExistingQuestionForm = new QuestionSetupDialog(ExistingQuestionManager);
             DialogResult oResult = ExistingQuestionForm.ShowDialog();
+            ExistingQuestionForm.Dispose();
 
             // On OK the same row is reselected and repainted without rebinding, since the record's
             // place in the list has not changed.

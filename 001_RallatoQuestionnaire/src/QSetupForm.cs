@@ -385,6 +385,7 @@ namespace Rallato.Questionnaire
 
 				Cursor.Current = m_SavedCursor;
 			}
+			form.Dispose();
 		}
 
 		/// <summary>
@@ -677,6 +678,7 @@ namespace Rallato.Questionnaire
 						}
 
 					}
+					form.Dispose();
 				}
 			}
 		}
@@ -826,6 +828,7 @@ namespace Rallato.Questionnaire
 							DUGQuestionnairesGrid.ActiveRow = DUGQuestionnairesGrid.UltraGrid.Rows[m_CurrentSelectedRow];
 						}
 					}
+					form.Dispose();
 				}
 			}
 		}
@@ -877,6 +880,7 @@ namespace Rallato.Questionnaire
             QViewPrintSetupDialog myQDialog = new QViewPrintSetupDialog(QManager);
 
             myQDialog.ShowDialog();
+            myQDialog.Dispose();
         }
 
         private void SetExpirationButton_Click(object sender, EventArgs e)
@@ -895,6 +899,7 @@ namespace Rallato.Questionnaire
                 QManager.SaveQuestionnaire();
                 this.Refresh();
             }
+            dlg.Dispose();
 
 
         }

@@ -19,7 +19,6 @@ namespace Rallato.Tests
 		private readonly Queue<KeyValuePair<string, Action<Form>>> m_Steps = new Queue<KeyValuePair<string, Action<Form>>>();
 		private string m_Failure;
 		private System.Windows.Forms.Timer m_Timer;
-		private readonly HashSet<Form> m_Seen = new HashSet<Form>();
 
 		/// <summary>Adds a step for the next window of type <paramref name="formType"/> (the class name).</summary>
 		public FormDriver On(string formType, Action<Form> act)
@@ -52,8 +51,6 @@ namespace Rallato.Tests
 			{
 				Application.ThreadException -= onError;
 				m_Timer.Dispose();
-				// the job's code leaves some closed dialogs to the finalizer, which fails under Mono once drawing has shut down
-				foreach (Form f in m_Seen) f.Dispose();
 			}
 			Assert.True(m_Failure == null, m_Failure);
 			Assert.True(m_Steps.Count == 0, "steps not taken, next: " + (m_Steps.Count > 0 ? m_Steps.Peek().Key : ""));
@@ -67,7 +64,6 @@ namespace Rallato.Tests
 			timer.Tick += delegate
 			{
 				Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.DialogResult == DialogResult.None);
-				if (top != null) m_Seen.Add(top);
 				if (m_Failure == null && m_Steps.Count > 0 && top != null && top.GetType().Name == m_Steps.Peek().Key)
 				{
 					// a new timer for the next step: this one does not tick again while the action's window is open
