@@ -717,6 +717,13 @@ namespace Rallato.Questionnaire
         /// </summary>
         private void ViewPrintFormButton_Click(object sender, EventArgs e)
         {
+            this.FormNameTextBox.Text = this.FormNameTextBox.Text.Trim();
+            if (this.FormNameTextBox.Text.Length == 0)
+            {
+                MessageBox.Show("Please enter a Form Name for the Questionnaire.", "Questionnaire Setup", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FormNameTextBox.Focus();
+                return;
+            }
             PopulateQuestionnaire();
             m_QManager.SaveQuestionnaire();
 
