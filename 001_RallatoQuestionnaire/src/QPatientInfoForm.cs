@@ -54,9 +54,9 @@ namespace Rallato.Questionnaire
             qFlashControl1.Location = p;
 
             // Set the Size property to occupy the free space available on the form.
-            Size s = new Size(Form.ActiveForm.Size.Width - (checkedListBox1.Size.Width + 50), checkedListBox1.Size.Height + 50);
-            // Width is the active form's width minus the list width plus 50, and height is the
-            // list height plus 50; for a 900-wide active form and the 283x289 list this gives
+            Size s = new Size(this.Size.Width - (checkedListBox1.Size.Width + 50), checkedListBox1.Size.Height + 50);
+            // Width is this form's width minus the list width plus 50, and height is the
+            // list height plus 50; for a 900-wide form and the 283x289 list this gives
             // 567x339.
             qFlashControl1.Size = s;
         }
