@@ -103,17 +103,25 @@ namespace Rallato.Questionnaire
 				System.Threading.Mutex mutex = new 	System.Threading.Mutex(false, "RallatoQSetupMutex");				
 				if(!mutex.WaitOne(500, false))
 				{
+					mutex.Close();
 					return;
 				}
 				
 
 				QSetupForm dlg = new QSetupForm();				
+				try
+				{
 				dlg.m_userId = userId;
 				dlg.ShowDialog();				
 				dlg.Dispose();
+				}
+				finally
+				{
 				// Released only after the modal dialog has closed and been disposed, so the mutex
 				// is held for the dialog's whole lifetime.
 				mutex.ReleaseMutex();
+				mutex.Close();
+				}
 			}
 		}
 
@@ -459,6 +467,7 @@ namespace Rallato.Questionnaire
 		public static bool CreateNewQuestionnaireFromXML(string xml, string category)
 		{
 			//Create the QuestionnaireData object
+			QuestionnaireManager manager = null;
 			try
 			{
 				QuestionnaireData questionnaireData = new QuestionnaireData(xml);
@@ -474,7 +483,7 @@ namespace Rallato.Questionnaire
 				// attached to a stored form.
 				questionnaire.QRecord.Save();
 
-				QuestionnaireManager manager = new QuestionnaireManager();
+				manager = new QuestionnaireManager();
 				manager.SetQuestionnaireByObject(questionnaire.QRecord);
 
 				// Loads existing question records only when the collection is null, so the Add
@@ -500,6 +509,24 @@ namespace Rallato.Questionnaire
 			}
 			catch(Exception)
 			{
+				// Removes the partly built form and the questions already added to it.
+				try
+				{
+					if (manager != null)
+					{
+						if (manager.CurrentQ.QuestionRecords != null)
+						{
+							foreach (PORep.Questionaire.QQuestionRecord tmp_qr in manager.CurrentQ.QuestionRecords)
+							{
+								tmp_qr.Delete();
+							}
+						}
+						manager.DeleteQuestionnaire();
+					}
+				}
+				catch(Exception)
+				{
+				}
 				return false;
 			}
 
