@@ -1382,6 +1382,7 @@ namespace RptDailyHuddle
         }
         private void btnRestoreDefaults_Click(object sender, EventArgs e)
         {
+            m_somethingChanged = true;
             // re-do the ordering and selected
             // fill in the checkedlistbox
             m_tmpSectionsAndOrderSavedOrder.Clear();
