@@ -366,7 +366,7 @@ namespace RptDailyHuddle
                 {
                     DefRsStatusRecord rec = (DefRsStatusRecord)AppointmentStatuses[i];
                     if (searchId == rec.DefId)
-                    str = rec.Description.Substring(1, 10);
+                    str = rec.Description.PadRight(11).Substring(1, 10);
                 }
             }
             else
@@ -644,9 +644,9 @@ namespace RptDailyHuddle
 
                 // Need a new weeks begin date if this tomorrowDate is in a different
                 // week from prevDate
-                if (dayOfWeek >= (int)DayOfWeek.Saturday)
+                if (dayOfWeek == (int)DayOfWeek.Sunday)
                 {
-                    dateWeekStarts = tomorrowDate.AddDays(dayOfWeek);
+                    dateWeekStarts = tomorrowDate.AddDays(-dayOfWeek);
                     m_PracticeSchedule = new PracticeSchedule(dateWeekStarts);
                 }
 
