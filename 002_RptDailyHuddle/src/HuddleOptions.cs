@@ -655,6 +655,8 @@ namespace RptDailyHuddle
             outOptions.SortOptions = SortOptions;
             outOptions.UseAppointmentsFor = UseAppointmentsFor;
 
+            outOptions.SectionsAndOrderSavedOrder.Clear();
+            outOptions.SectionsAndOrderCheckState.Clear();
             foreach (EHuddleSectionAndOrder so in SectionsAndOrderSavedOrder)
             {
                 outOptions.SectionsAndOrderSavedOrder.Add(so);
