@@ -101,7 +101,7 @@ namespace RptDailyHuddle
                     // i is the offset from the week's start date, not the day's DayOfWeek value.
                     providerWorks = DoesProviderWorkOnDay(i, practiceRscUseRec, providerRscUseRec);
                     if (providerWorks)
-                        AddDayToProduction(day, providerRscUseRec, m_practiceSchedule.PracticeDefaultSchedule);
+                        AddDayToProduction(day, providerRscUseRec, practiceRscUseRec);
                 }
             }
         }
@@ -230,8 +230,8 @@ namespace RptDailyHuddle
             {
                 // Each of the three periods is taken whole from the first source with a non-zero
                 // end: provider week record, provider default, practice record, then practice
-                // default. FillWeek passes the practice default as pracUseRec, so on that path the
-                // last two sources are the same record.
+                // default. FillWeek passes the practice week record as pracUseRec, or the practice
+                // default when there is no week record.
                 if (tmpProvEndTime[i + 1] != 0 || tmpProvEndTime[i] != 0)
                 {
                     beginTime[i] = tmpProvStartTime[i];
