@@ -198,7 +198,7 @@ namespace Rallato.Questionnaire
 				// other question, whatever their item IDs are.
 				for (int j = 0; j < Responses.Count; j++)
 				{
-					if (Responses[j].CompareTo(other.Responses[j]) != 0)
+					if (j >= other.Responses.Count || Responses[j].CompareTo(other.Responses[j]) != 0)
 					{
 						Responses[j].Changed = true;
 						Changed = true;
