@@ -390,9 +390,9 @@ namespace Rallato.Questionnaire
 
             try
             {
-                // The walk holds one current item from each side and stops as soon as either queue
-                // is empty, even if a current item is still held.
-                while (checkedData.Count > 0 && compData.Count > 0)
+                // The walk holds one current item from each side and stops once either side has
+                // neither a queued nor a held item left.
+                while ((checkedData.Count > 0 || checkedRD != null) && (compData.Count > 0 || compRD != null))
                 {
                     if (checkedRD == null)
                     {
