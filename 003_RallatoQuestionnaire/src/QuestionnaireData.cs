@@ -54,6 +54,10 @@ namespace Rallato.Questionnaire
 		/// </summary>
 		private string m_XmlString;
 		/// <summary>
+		/// The ignoreRequiredFields value the cached XML was built with.
+		/// </summary>
+		private bool m_XmlIgnoreRequiredFields;
+		/// <summary>
 		/// DateTime.MinValue means no date has been set, which WriteFooter handles as a separate
 		/// case.
 		/// </summary>
@@ -379,7 +383,7 @@ namespace Rallato.Questionnaire
 
 			set
 			{
-				m_OverrideMedicalAlerts = true;
+				m_OverrideMedicalAlerts = value;
 			}
 		}
 
@@ -432,8 +436,8 @@ namespace Rallato.Questionnaire
 			set { m_QuestionList = value; }
 		}
 		/// <summary>
-		/// Goes through GetXml(false). The string is built once and reused until SetSignatures or
-		/// MarkChanges sets the cache back to null.
+		/// Goes through GetXml(false). The string is built once and reused until SetSignatures,
+		/// ClearSignatures or MarkChanges sets the cache back to null.
 		/// </summary>
 		public string XmlString
 		{
@@ -472,6 +476,7 @@ namespace Rallato.Questionnaire
 		public void ClearSignatures()
 		{
 			m_Signatures = null;
+			m_XmlString = null;
 		}
 
 		/// <summary>
@@ -812,7 +817,8 @@ namespace Rallato.Questionnaire
 						responseTwo = GetNextValue(list2Queue, includeSkipAbleValues);
 					}
 
-					if ((responseTwo != null) && (responseTwo.Value != null) && (responseTwo.Value.Length > 0))
+					if ((responseTwo != null) && (responseTwo.Value != null) && (responseTwo.Value.Length > 0) &&
+						(responseTwo.ResponseType != (short) eResponseTypes.ChoiceList))
 					{
 						//Now we have to make a new response to add.
 						ResponseData responseChanged = (ResponseData) responseTwo.Clone();
@@ -947,7 +953,7 @@ namespace Rallato.Questionnaire
 		/// </summary>
 		public string GetXml(bool ignoreRequiredFields)
 		{
-			if (m_XmlString == null)
+			if ((m_XmlString == null) || (m_XmlIgnoreRequiredFields != ignoreRequiredFields))
 			{
 				XmlWriterSettings settings = new XmlWriterSettings();
 				settings.OmitXmlDeclaration = false;
@@ -974,6 +980,7 @@ namespace Rallato.Questionnaire
 				xmlWriter.Close();
 
 				m_XmlString = sb.ToString();
+				m_XmlIgnoreRequiredFields = ignoreRequiredFields;
 			}
 
 			return m_XmlString;
