@@ -547,6 +547,7 @@ namespace Rallato.Questionnaire
 
                     aWorker.RunWorkerAsync();
                     pwForm.ShowDialog();
+                    pwForm.Dispose();
                 }
                 catch (Exception)
                 {
