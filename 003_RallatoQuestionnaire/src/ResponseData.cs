@@ -266,7 +266,7 @@ namespace Rallato.Questionnaire
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return m_ResponseID.GetHashCode();
         }
 
         /// <summary>
@@ -346,8 +346,9 @@ namespace Rallato.Questionnaire
 
         /// <summary>
         /// Sorts by response type ID first, and null sorts before any entry. Ties use the same
-        /// phone and date cases as Equals, except that an unparsable date falls back to plain
-        /// string order instead of deciding the result outright.
+        /// phone and date cases as Equals, picked by name only when both entries share that name,
+        /// except that an unparsable date falls back to plain string order instead of deciding
+        /// the result outright.
         /// </summary>
         public int CompareTo(ResponseData other)
         {
@@ -359,14 +360,14 @@ namespace Rallato.Questionnaire
             int rtnVal = m_ResponseID.CompareTo(other.m_ResponseID);
             if (rtnVal == 0)
             {
-                if (Name != null && Name.Equals(QuestionnaireData.PHONE_TYPE_TEXT))
+                if (Name != null && Name.Equals(QuestionnaireData.PHONE_TYPE_TEXT) && Name.Equals(other.Name))
                 {
                     string left = QuestionnaireData.StripPhone(Value);
                     string right = QuestionnaireData.StripPhone(other.Value);
                     return string.Compare(left, right);
 
                 }
-                else if ((Name != null && Name.Equals(QuestionnaireData.DATE_TYPE_TEXT)) || (ResponseType == (Int16)eResponseTypes.IS_DATE))
+                else if ((Name != null && Name.Equals(QuestionnaireData.DATE_TYPE_TEXT) && Name.Equals(other.Name)) || (ResponseType == (Int16)eResponseTypes.IS_DATE))
                 {
                     if (string.Equals(this.Value, other.Value))
                     {
