@@ -228,6 +228,7 @@ namespace Rallato.Questionnaire
 				// The patient was handed in already opened for edit (see the constructor note), so
 				// its edit state is ended here too.
 				CurrentPatient.CancelEdit();
+				f.Dispose();
 			}
 
 			return result;
@@ -330,7 +331,11 @@ namespace Rallato.Questionnaire
 			}
 			catch (Exception ex)
 			{
-
+				MessageBox.Show(
+				 "The patient information could not be loaded. Error: " + ex.Message,
+				 "Questionnaires",
+				 MessageBoxButtons.OK,
+				 MessageBoxIcon.Warning);
 			}
 		}
 
@@ -774,9 +779,11 @@ namespace Rallato.Questionnaire
 
 			// Populate and show patient info
 			LoadResponseXml(m_responseQuestions[itemIndex].GetXmlString());
-			// Detaches the responsible-party handler; the spouse/resp-party case below reattaches
-			// it, so at most one subscription is active and only for those questions.
+			// Detaches the responsible-party and employer handlers; the spouse/resp-party and
+			// employer cases below reattach them, so at most one subscription of each is active and
+			// only for those questions.
 			responseFlashControl.ResponsiblePartyChanged -= new QFlashControl.ResponsiblePartyChangedEventHandler(responseFlashControl_ResponsiblePartyChanged);
+			responseFlashControl.EmployerChanged -= new QFlashControl.EmployerChangedEventHandler(responseFlashControl_EmployerChanged);
 
 			// The lower control starts with the family-file version of the same question; the
 			// spouse and employer cases may replace it.
@@ -2051,7 +2058,6 @@ namespace Rallato.Questionnaire
 										}
 									}
 
-									cursor = System.Windows.Forms.Cursor.Current;
 									System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
 									// Subscriber changes run as a chain: address, save,
@@ -2189,6 +2195,15 @@ namespace Rallato.Questionnaire
 			catch (Exception ex)
 			{
 				Console.WriteLine("Error saving value to Patient record. Error: " + ex.Message);
+				MessageBox.Show(
+				 "The patient's information could not be updated. Error: " + ex.Message,
+				 "Questionnaires",
+				 MessageBoxButtons.OK,
+				 MessageBoxIcon.Warning);
+			}
+			finally
+			{
+				m_TurnOffMessageBoxLogic = false;
 			}
 		}
 
@@ -3456,7 +3471,10 @@ namespace Rallato.Questionnaire
 			Customization.Apply(this, ECustomizationType.DesignTime);
 
 			OptionsButton.DrawFilter = new DropdownButtonDrawFilter();
-			ultraListView1.SelectedItems.Add(ultraListView1.Items[0]);
+			if (ultraListView1.Items.Count > 0)
+			{
+				ultraListView1.SelectedItems.Add(ultraListView1.Items[0]);
+			}
 		}
 
 		/// <summary>
