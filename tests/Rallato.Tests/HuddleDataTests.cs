@@ -83,6 +83,8 @@ namespace Rallato.Tests
 			using (TestData data = new TestData())
 			{
 				HuddlePractice.Write(data);
+				// a status name shorter than the report's 10 characters
+				data.Table("DefRsStatusRecord", "DefId=\"1\" Description=\"*Seen\"", "DefId=\"2\" Description=\"*Arrived   In the office\"");
 				HuddleOptions options = HuddlePractice.Options();
 				options.SectionsAndOrderSavedOrder.Reverse();
 				for (int i = 0; i < options.SectionsAndOrderCheckState.Count; i++)
@@ -107,6 +109,7 @@ namespace Rallato.Tests
 				Assert.Equal("250.00 400.00 04/20/2024", balance["rColumn1"] + " " + balance["rColumn2"] + " " + balance["rColumn3"]);
 				DataRow note = ds.Tables["RowData"].Select("GroupId = 23")[0];
 				Assert.Equal("05/17/24 8:00 AM D1/OP1 Note: Bring x-rays", note["rApptDate"] + " " + note["rApptTime"] + " " + note["rProvider"] + " " + note["Note"]);
+				Assert.Equal("Seen", ((string)note["rColumn1"]).TrimEnd());
 			}
 		}
 		[Theory]
