@@ -387,6 +387,15 @@ namespace Rallato.Tests
 					.Run(() => Show(2, 2));
 				Assert.Equal(1, rows);
 				Assert.Equal(new[] { 1, 3 }, new Patient(2).MedicalAlertIDList);
+
+				// a definition the old form lacks is no change of the form's alerts
+				data.Table("DefMedAlertRecord", "DefId='1' Description='Asthma'", "DefId='2' Description='Latex'", "DefId='3' Description='Diabetes'", "DefId='4' Description='Hepatitis'");
+				new FormDriver().On(Dialog, f => FormDriver.Click(f, "UpdateButton"))
+					.Answer("Yes", "The patient's medical alerts will be updated")
+					.Answer("OK", "has been updated")
+					.On(Dialog, f => FormDriver.Click(f, "CloseButton"))
+					.Run(() => Show(2, 2));
+				Assert.Equal(new[] { 2 }, new Patient(2).MedicalAlertIDList);
 			}
 		}
 	
@@ -426,20 +435,29 @@ namespace Rallato.Tests
 			}
 		}
 	
-		/// <summary>Closing over an unused edit asks first (No keeps the dialog open); the Mark Responses as Updated check is saved on close.</summary>
+		/// <summary>Leaving or closing over an unused edit asks first, also after an Update with nothing to update (No keeps the dialog open); the Mark Responses as Updated check is saved on close.</summary>
 		[Fact]
 		public void Close_AsksAboutUnusedEdits_AndSavesMarkResponsesAsUpdated()
 		{
 			using (TestData data = new TestData())
 			{
-				Family(data);
+				Family(data, "Dr. Jones, Alan");
 				bool preset = true, openAfterNo = false;
 				new FormDriver().On(Dialog, f =>
 					{
 						preset = FormDriver.Field<CheckBox>(f, "MarkResponsesAsUpdatedCheckEditor").Checked;
-						Type(f, "last", "Smyth");
-						FormDriver.Click(f, "CloseButton");
+						Select(f, Referral);
+						FormDriver.Click(f, "UpdateButton");
 					})
+					.Answer("OK", "There isn't any information to update")
+					.On(Dialog, f =>
+					{
+						Select(f, Demographics);
+						Type(f, "last", "Smyth");
+						Select(f, Alerts);
+					})
+					.Answer("No", "If you continue, the changes will be lost")
+					.On(Dialog, f => FormDriver.Click(f, "CloseButton"))
 					.Answer("No", "If you continue, the changes will be lost")
 					.On(Dialog, f =>
 					{
