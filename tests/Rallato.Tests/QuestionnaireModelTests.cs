@@ -1,5 +1,5 @@
 /*
- * Tests of the questionnaire data model (003): forms stored and loaded through QuestionnaireManager,
+ * Tests of the questionnaire data model: forms stored and loaded through QuestionnaireManager,
  * their XML through QuestionnaireData, answer sets through QResponseSetManager and the
  * medical-alert list; then the rules these rest on.
  */

@@ -1,5 +1,5 @@
 /*
- * Tests of the Questionnaire Setup window (001) and its start commands: each job driven as a user
+ * Tests of the Questionnaire Setup window and its start commands: each job driven as a user
  * would through the windows (FormDriver answers them), then the stored forms checked.
  */
 using System;

@@ -1,5 +1,5 @@
 /*
- * Tests of the Update Patient Info dialog (004) as Start.exe opens it: a family (head of house John,
+ * Tests of the Update Patient Info dialog as Start.exe opens it: a family (head of house John,
  * his wife Mary who answered the questionnaire, their son Tom) with an employer, dental insurance,
  * a referral and medical alerts, and Mary's answers, which differ from the family file. Each test
  * drives the dialog through its own list, options and Update button (FormDriver) and reads back
