@@ -356,11 +356,12 @@ namespace Rallato.Questionnaire
 			{
 				this.RenameCategoryButton.Enabled = true;
 				this.DeleteCategoryButton.Enabled = true;
-				// Keeps the manager's current category on the last selected item, because the
-				// delete and rename calls act on it rather than on the list item.
-				if(m_CategoryManager.FindCategoryDescription(e.SelectedItems.Last.Text))
+				// Keeps the manager's current category on the first selected item, the one that
+				// the delete and rename buttons take, because the manager acts on it rather than on
+				// the list item.
+				if(m_CategoryManager.FindCategoryDescription(e.SelectedItems.First.Text))
 				{
-					m_CategoryManager.SetCurrentCategoryByDescription(e.SelectedItems.Last.Text);
+					m_CategoryManager.SetCurrentCategoryByDescription(e.SelectedItems.First.Text);
 				}
 			}
 			else
@@ -415,6 +416,7 @@ namespace Rallato.Questionnaire
 									this.ultraListView1.Items[idx].EndEdit(false);
 									this.ultraListView1.Items.Clear();
 									LoadCategoriesIntoListbox(idx);
+									addingNewCategoryMode = false;
 								}
 								else
 								{

@@ -1118,9 +1118,10 @@ namespace Rallato.Questionnaire
 							{
 								// Only the ResponseDate that follows Questions reaches this
 								// branch. The copy WriteHeader puts inside Properties is passed
-								// over with that subtree. Parsing uses the current culture, and an
-								// unparsable date becomes the current time.
-								ResponseDate = DateTime.Parse(xmlReader.ReadElementContentAsString());
+								// over with that subtree. It is written month first, so it is parsed
+								// month first whatever the culture, and an unparsable date becomes
+								// the current time.
+								ResponseDate = DateTime.Parse(xmlReader.ReadElementContentAsString(), CultureInfo.InvariantCulture);
 								continue;
 							}
 							catch (Exception exc)
@@ -1310,8 +1311,8 @@ namespace Rallato.Questionnaire
 
 		/// <summary>
 		/// The first WriteEndElement closes Questions. The ResponseDate element is always written.
-		/// An unset date with IncludeDefaults gives today in the culture's short date format, an
-		/// unset date without it leaves the element empty, and a set date uses MM/dd/yyyy.
+		/// An unset date with IncludeDefaults gives today, an unset date without it leaves the
+		/// element empty, and today or a set date is written as MM/dd/yyyy.
 		/// Signatures follow, and the final WriteEndElement closes Questionnaire.
 		/// </summary>
 		private void WriteFooter(XmlWriter xmlWriter, Signatures signatures)
@@ -1323,7 +1324,7 @@ namespace Rallato.Questionnaire
 			{
 				if (IncludeDefaults)
 				{
-					xmlWriter.WriteString(DateTime.Now.ToShortDateString());
+					xmlWriter.WriteString(DateTime.Now.ToString("MM/dd/yyyy"));
 				}
 			}
 			else

@@ -118,6 +118,13 @@ namespace Rallato.Tests
 				Assert.Equal(parsed[5].Responses.Select(r => r.Name + "=" + r.Value), qm.CurrentQData[5].Responses.Where(r => r.Value != "").Select(r => r.Name + "=" + r.Value));
 				Assert.Equal(new[] { "Asthma:True", "Latex:False" }, parsed[6].Responses.Select(r => r.Value + ":" + (r.Selected == true)));
 
+				// the response date is written month first and read back the same in a day-first culture
+				SetCulture("en-GB");
+				qm.LoadQuestionnaire();
+				qm.CurrentQData.ResponseDate = new DateTime(2024, 5, 3);
+				Assert.Equal(new DateTime(2024, 5, 3), new QuestionnaireData(qm.GetQuestionnaireXml()).ResponseDate);
+				SetCulture("en-US");
+
 				qm.CurrentQ.PracticeInfoFlag = false;
 				qm.LoadQuestionnaire();
 				XElement info = XDocument.Parse(qm.GetQuestionnaireXml()).Root.Element("GeneralInfo");

@@ -351,6 +351,39 @@ namespace Rallato.Tests
 		}
 
 		[Fact]
+		public void CategorySetup_EscapeCancelsANewCategoryThenARename_AndDeleteTakesTheFirstOfTwoSelected()
+		{
+			using (TestData data = Data())
+			{
+				data.Table("QCategoryRecord", "CategoryID='1' Description='General'", "CategoryID='2' Description='Adult'", "CategoryID='3' Description='Child'");
+				data.Table("QFormRecord", FormRow(1, "Intake", "2021-01-01", true));
+				new FormDriver()
+					.On("QSetupForm", f => FormDriver.Click(f, "CategorySetupButton"))
+					.On("CategorySetupForm", f =>
+					{
+						UltraListView list = FormDriver.Field<UltraListView>(f, "ultraListView1");
+						Action<string> select = text => list.SelectedItems.Add(list.Items.Cast<UltraListViewItem>().Single(i => i.Text == text));
+						Action escape = () => FormDriver.Call(f, "CategorySetupForm_KeyDown", f, new KeyEventArgs(Keys.Escape));
+						FormDriver.Click(f, "NewCategoryButton");
+						escape();
+						list.SelectedItems.Clear();
+						select("Adult");
+						FormDriver.Click(f, "RenameCategoryButton");
+						FormDriver.Field<TextBox>(list, "m_EditBox").Text = "Adults";
+						escape();
+						list.SelectedItems.Clear();
+						select("Adult");
+						select("Child");
+						FormDriver.Click(f, "DeleteCategoryButton");
+						FormDriver.Click(f, "CloseButton");
+					})
+					.On("QSetupForm", f => FormDriver.Click(f, "CloseButton"))
+					.Run(() => QSetupForm.Launch("ADMIN"));
+				Assert.Equal(new[] { "Child", "General" }, new CategoryManager().GetCategories().Select(c => c.Description).OrderBy(d => d));
+			}
+		}
+
+		[Fact]
 		public void ViewPrintSetup_StyleWebAndEmailShowInTheNextFormsPreview_AndInFormsBuiltAfterARestart()
 		{
 			using (TestData data = Data())
